@@ -376,6 +376,8 @@ namespace Agilent.TMFramework.Connectivity {
                ReceiveApplicationEvent(this, new ApplicationEventArgs(ApplicationEventType.Reboot, null));
             }
          }
+
+         m_applicationWindow.Start488RouterMonitor();
       }
 
 
@@ -902,6 +904,22 @@ namespace Agilent.TMFramework.Connectivity {
          }
       }
 
+      private void StartInteractiveIO(IxTreeNode ixTreeNode) {
+         try {
+            // The node's VISA address, when it has one, is passed so the tool opens that resource.
+            string visaAddress = String.Empty;
+            if (ixTreeNode != null && ixTreeNode.IocElement != null) {
+               visaAddress = ixTreeNode.IocElement.VisaAddress;
+            }
+            if (File.Exists(IoPaths.InteractiveIo)) {
+               Process.Start(IoPaths.InteractiveIo, visaAddress);
+            }
+         }
+         catch (Exception e) {
+            IoLog.Error(e.ToString(), "ApplicationController.StartInteractiveIO");
+         }
+      }
+
       private void StartInteractiveLXI() {
           try {
              using (IoRegistry thisKey = new IoRegistry()) {
@@ -1051,11 +1069,13 @@ namespace Agilent.TMFramework.Connectivity {
             switch (e.EventType) {
 
                // Sent by ApplicationMain to initialize discovery at start up.
+               case ApplicationEventType.StartupPrimaryDiscovery:
                case ApplicationEventType.InitializeDiscovery:
                   this.PerformInitializeDiscovery();
                   break;
 
                // Sent by ApplicationMain to start this application.
+               case ApplicationEventType.StartupSecondaryDiscovery:
                case ApplicationEventType.Start:
                   // The wait cursor stays through discovery and startup. The finally block
                   // restores the saved cursor once the window is shown.
@@ -1065,6 +1085,7 @@ namespace Agilent.TMFramework.Connectivity {
                   break;
 
                // Sent by ApplicationMain to exit this application.
+               case ApplicationEventType.ExitApplication:
                case ApplicationEventType.Exit:
                   // Exit asks about a reboot only when one is needed. Yes just sets the flag, and
                   // the normal save and exit follow either way.
@@ -1102,12 +1123,14 @@ namespace Agilent.TMFramework.Connectivity {
                   break;
                   
                // Toggle the task guide window display.
+               case ApplicationEventType.ToggleTaskGuide:
                case ApplicationEventType.ToggleGuideVisible:
                   // These toggle cases flip the window properties with no other state change.
                   m_applicationWindow.GuideVisible = !m_applicationWindow.GuideVisible;
                   break;
 
                // Toggle the toolbar display.
+               case ApplicationEventType.ToggleToolbar:
                case ApplicationEventType.ToggleToolbarVisible:
                    m_applicationWindow.ToolbarVisible = !m_applicationWindow.ToolbarVisible;
                    break;
@@ -1128,6 +1151,8 @@ namespace Agilent.TMFramework.Connectivity {
 
                // Sent by update GUI to update a  node.
                case ApplicationEventType.UpdateNode:
+               case ApplicationEventType.LocalizedReset:
+               case ApplicationEventType.RefreshSelectedIOInterface:
                case ApplicationEventType.DiscoverResource:
                case ApplicationEventType.VisaAliasChanged:
                    // Node update, resource discovery and alias change all rediscover just the
@@ -1139,6 +1164,7 @@ namespace Agilent.TMFramework.Connectivity {
                    break;
 
                // Sent by UpdateAllMenuItem_Click to update the selected node.
+               case ApplicationEventType.Refresh:
                case ApplicationEventType.DiscoverAll:
                   m_applicationWindow.Cursor = Cursors.WaitCursor;
                   // Unlike the case above, this rediscovers everything under the resolved node.
@@ -1148,6 +1174,7 @@ namespace Agilent.TMFramework.Connectivity {
                   break;
 
                // Sent when the configuration has been changed outside this application.
+               case ApplicationEventType.UpdateRefresh:
                case ApplicationEventType.ExternalConfigurationChanged:
                    m_applicationWindow.Cursor = Cursors.WaitCursor;
                    string progressTitle = ResMgr.GetString ("ProgressTitle_RefreshExternal");
@@ -1210,12 +1237,14 @@ namespace Agilent.TMFramework.Connectivity {
                    m_applicationWindow.Focus ();
                    break;
 
+               case ApplicationEventType.RenameIIOInterface:
                case ApplicationEventType.RenameResource:
                   // These cases pass the resolved node, which may be null, straight to the
                   // explorer controller.
                   m_instrumentExplorerController.RenameResource(ixTreeNode);
                   break;
 
+               case ApplicationEventType.AcceptChanges:
                case ApplicationEventType.ClearResource:
                   m_instrumentExplorerController.ClearResource(ixTreeNode);
                    break;
@@ -1228,6 +1257,7 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.AddInstrument(ixTreeNode);
                   break;
 
+               case ApplicationEventType.AddVisaAlias:
                case ApplicationEventType.AddAliasName:
                   m_instrumentExplorerController.AddVisaAlias (ixTreeNode);
                   break;
@@ -1236,6 +1266,7 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.ShowVisaOpenReport();
                   break;
 
+               case ApplicationEventType.ModifyProperties:
                case ApplicationEventType.AddUsbInstrument:
                case ApplicationEventType.AddGpibInstrument:
                case ApplicationEventType.AddRemoteInstrument:
@@ -1250,6 +1281,9 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.SetSelectedIxTreeNode(ixTreeNode);
                   break;
 
+               case ApplicationEventType.Delete:
+               case ApplicationEventType.DeleteInstrument:
+               case ApplicationEventType.DeleteVisaAlias:
                case ApplicationEventType.DeleteInterface:
                   // Interfaces are deleted as interfaces, and devices or aliases as resources. Any
                   // other element type, or a null node, is ignored.
@@ -1273,6 +1307,7 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.DeleteResource(ixTreeNode);
                   break;
 
+               case ApplicationEventType.CancelIgnoreInterface:
                case ApplicationEventType.EnableUsbInstrument:
                case ApplicationEventType.EnableTcpipInstrument:
                   // Enable and disable share one controller call per direction for both USB and
@@ -1280,11 +1315,13 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.EnableResource(ixTreeNode);
                   break;
 
+               case ApplicationEventType.IgnoreInterface:
                case ApplicationEventType.DisableUsbInstrument:
                case ApplicationEventType.DisableTcpipInstrument:
                   m_instrumentExplorerController.DisableResource(ixTreeNode);
                   break;
 
+               case ApplicationEventType.LaunchInteractiveIO:
                case ApplicationEventType.UpdateIo:
                   // Only this tool launch receives the resolved node. The other tool launches take
                   // no node.
@@ -1296,20 +1333,25 @@ namespace Agilent.TMFramework.Connectivity {
                case ApplicationEventType.StartIOMonitor:
                   this.StartIOMonitor();
                   break;
+               case ApplicationEventType.LaunchViFind32:
                case ApplicationEventType.StartViFind32:
                   this.StartViFind32();
                   break;
+               case ApplicationEventType.LaunchVisaAssistant:
                case ApplicationEventType.StartVisaAssistant:
                   this.StartVisaAssistant();
                   break;
+               case ApplicationEventType.ViewEventViewer:
                case ApplicationEventType.StartEventViewer:
                   this.StartEventViewer();
                   break;
 
+               case ApplicationEventType.LaunchRemoteIoServerConfigure:
                case ApplicationEventType.ConfigureRemoteIoServer:
                   m_instrumentExplorerController.ConfigureRemoteIoServer();
                   break;
 
+               case ApplicationEventType.LaunchRemoteIoServerStart:
                case ApplicationEventType.StartRemoteIoServer:
                   m_applicationWindow.Cursor = Cursors.WaitCursor;
                   // Starting and stopping the server use the wait cursor, which the finally block
@@ -1317,69 +1359,88 @@ namespace Agilent.TMFramework.Connectivity {
                   m_instrumentExplorerController.StartRemoteIoServer(); ;
                   break;
 
+               case ApplicationEventType.LaunchRemoteIoServerStop:
                case ApplicationEventType.StopRemoteIoServer:
                   m_applicationWindow.Cursor = Cursors.WaitCursor;
                   m_instrumentExplorerController.StopRemoteIoServer();
                   break;
 
+               case ApplicationEventType.UpdateLocalRemoteIoControl:
                case ApplicationEventType.UpdateRemotelyShared:
                    m_instrumentExplorerController.UpdateRemotelySharedState ();
                    break;
 
+               case ApplicationEventType.DisplayWelcomeWindow:
                case ApplicationEventType.ShowWelcomeWindow:
                   // Passing true forces the dialog open even when the stored setting hides it at
                   // startup.
                   this.ShowWelcomeWindow(true);
                   break;
 
+               case ApplicationEventType.LaunchOptions:
                case ApplicationEventType.ShowApplicationOptions:
                   this.ShowApplicationOptionsDialog();
+                  break;
+
+               // Sent by the options dialog after OK has stored the new options.
+               case ApplicationEventType.PreferencesChanged:
+                  m_applicationWindow.Start488RouterMonitor();
                   break;
 
                case ApplicationEventType.ShowTallalor488Options:
                   this.ShowTallalor488Options();
                   break;
 
+               case ApplicationEventType.OpenHelpTopics:
                case ApplicationEventType.ShowHelpTopics:
                   this.ShowHelpTopics();
                   break;
 
+               case ApplicationEventType.OpenHelpInstallInfo:
                case ApplicationEventType.ShowInstallInformation:
                   this.ShowInstallInformationDialog();
                   break;
 
+               case ApplicationEventType.LaunchAbout:
                case ApplicationEventType.ShowApplicationAbout:
                   this.ShowApplicationAboutDialog();
                   break;
 
+               case ApplicationEventType.ViewIOControl:
                case ApplicationEventType.ShowProgramIoControl:
                   this.ShowIoControl();
                   break;
 
+               case ApplicationEventType.LaunchProgrammingSamples:
                case ApplicationEventType.ShowProgrammingSamples:
                   this.ShowProgrammingSamples();
                   break;
 
                case ApplicationEventType.ShowLpvRm:
+               case ApplicationEventType.EditVxiResourceManager:
                case ApplicationEventType.ShowLpvRmEditor:
                   // Both resource manager events map to the same "-e" argument.
                   this.ShowVxiResourceManager("-e");
                   break;
 
+               case ApplicationEventType.RefreshVxiResourceManager:
                case ApplicationEventType.ShowLpvRmResources:
                   this.ShowVxiResourceManager("-r");
                   break;
 
+               case ApplicationEventType.ToggleShowVxiResourceManager:
                case ApplicationEventType.ShowHideLpvRm:
                   this.ShowVxiResourceManager("-h");
                   break;
 
+               case ApplicationEventType.OpenGettingStartedHelp:
                case ApplicationEventType.ShowGettingStartedGuide:
                   // Each PDF case pairs a path with a localized title. The title is used only in
                   // the failure message.
                   this.ShowPdfHelpManual(IoPaths.GettingStartedGuide, ResMgr.GetString("DocTitle_GettingStartedGuide"));
                   break;
 
+               case ApplicationEventType.OpenConnectivityGuide:
                case ApplicationEventType.ShowConnectivityGuide:
                   this.ShowPdfHelpManual(IoPaths.ConnectivityGuide, ResMgr.GetString("DocTitle_ConnectivityGuide"));
                   break;
@@ -1388,14 +1449,17 @@ namespace Agilent.TMFramework.Connectivity {
                   this.ShowPdfHelpManual(IoPaths.LXIEventTimingGuide, ResMgr.GetString("DocTitle_LXIEventTimingGuide"));
                   break;
 
+               case ApplicationEventType.OpenSiclGuide:
                case ApplicationEventType.ShowSiclGuide:
                   this.ShowPdfHelpManual(IoPaths.SiclGuide, ResMgr.GetString("DocTitle_SiclGuide"));
                   break;
 
+               case ApplicationEventType.OpenVisaGuide:
                case ApplicationEventType.ShowVisaGuide:
                   this.ShowPdfHelpManual(IoPaths.VisaGuide, ResMgr.GetString("DocTitle_VisaGuide"));
                   break;
 
+               case ApplicationEventType.OpenAgilent82350Guide:
                case ApplicationEventType.ShowAgilent82350Guide:
                   this.ShowPdfHelpManual(IoPaths.Agilent82350Guide, ResMgr.GetString("DocTitle_Agilent82350Guide"));
                   break;
@@ -1404,40 +1468,49 @@ namespace Agilent.TMFramework.Connectivity {
                   this.ShowPdfHelpManual(IoPaths.Agilent82351Guide, ResMgr.GetString("DocTitle_Agilent82351Guide"));
                   break;
 
+               case ApplicationEventType.OpenAgilent82357Guide:
                case ApplicationEventType.ShowAgilent82357Guide:
                   this.ShowPdfHelpManual(IoPaths.Agilent82357Guide, ResMgr.GetString("DocTitle_Agilent82357Guide"));
                   break;
 
+               case ApplicationEventType.OpenAgilentE5810Guide:
                case ApplicationEventType.ShowAgilentE5810Guide:
                   this.ShowPdfHelpManual(IoPaths.AgilentE5810Guide, ResMgr.GetString("DocTitle_AgilentE5810Guide"));
                   break;
 
+               case ApplicationEventType.OpenAgilentE5805Guide:
                case ApplicationEventType.ShowAgilentE5805Guide:
                   this.ShowPdfHelpManual(IoPaths.AgilentE5805Guide, ResMgr.GetString("DocTitle_AgilentE5805Guide"));
                   break;
 
+               case ApplicationEventType.OpenAgilentE5813Guide:
                case ApplicationEventType.ShowAgilentE5813Guide:
                   this.ShowPdfHelpManual(IoPaths.AgilentE5813Guide, ResMgr.GetString("DocTitle_AgilentE5813Guide"));
                   break;
 
+               case ApplicationEventType.OpenAgilent488Help:
                case ApplicationEventType.ShowAgilent488HelpDoc:
                   // The CHM cases all go through the help wrapper and show the same kind of
                   // warning when a file is missing.
                   this.ShowChmHelpManual(IoPaths.Tallalor488HelpFile, ResMgr.GetString("DocTitle_Tallalor488HelpFile"));
                   break;
 
+               case ApplicationEventType.OpenSuiteHelp:
                case ApplicationEventType.ShowAceHelpDoc:
                   this.ShowChmHelpManual(IoPaths.AceHelpFile, ResMgr.GetString("DocTitle_AceHelpFile"));
                   break;
 
+               case ApplicationEventType.OpenSiclHelp:
                case ApplicationEventType.ShowSiclHelpDoc:
                   this.ShowChmHelpManual(IoPaths.SiclHelpFile, ResMgr.GetString("DocTitle_SiclHelpFile"));
                   break;
 
+               case ApplicationEventType.OpenVisaHelp:
                case ApplicationEventType.ShowVisaHelpDoc:
                   this.ShowChmHelpManual(IoPaths.VisaHelpFile, ResMgr.GetString("DocTitle_VisaHelpFile"));
                   break;
 
+               case ApplicationEventType.OpenVisaComHelp:
                case ApplicationEventType.ShowVisaComHelpDoc:
                   this.ShowChmHelpManual(IoPaths.VisaComHelpFile, ResMgr.GetString("DocTitle_VisaComHelpFile"));
                   break;
@@ -1466,33 +1539,40 @@ namespace Agilent.TMFramework.Connectivity {
                   this.ShowChmHelpManual(IoPaths.TroubleshootingHelpFile, ResMgr.GetString("DocTitle_TroubleshootingHelpFile"));
                   break;
 
+               case ApplicationEventType.OpenIoLibReadMe:
                case ApplicationEventType.ShowIoReadmeDoc:
                   // The readme is the only document opened through the browser executable.
                   this.ShowHtmHelpManual(IoPaths.IoLibrariesReadme, ResMgr.GetString("DocTitle_IoLibrariesReadme"));
                   break;
 
+               case ApplicationEventType.OpenAgilentIoLibraries:
                case ApplicationEventType.IoLibrariesWeb:
                   // Each website case passes a link and a localized title. The title appears only
                   // if the launch throws.
                   this.ShowWebsite(IoPaths.IoLibrariesSuiteWebsite, ResMgr.GetString("WebsiteTitle_IoLibrariesSuite"));
                   break;
 
+               case ApplicationEventType.OpenAgilentWebSupport:
                case ApplicationEventType.IoSupportWeb:
                   this.ShowWebsite(IoPaths.IoLibrariesSupportWebsite, ResMgr.GetString("WebsiteTitle_IoLibrariesSupport"));
                   break;
 
+               case ApplicationEventType.OpenAgilentDrivers:
                case ApplicationEventType.InstrumentDriversWeb:
                   this.ShowWebsite(IoPaths.InstrumentDriversWebsite, ResMgr.GetString("WebsiteTitle_InstrumentDrivers"));
                   break;
 
+               case ApplicationEventType.OpenAgilentWebApplicationNotes:
                case ApplicationEventType.AgilentDeveloperNetworkWeb:
                   this.ShowWebsite(IoPaths.AgilentDeveloperNetworkWebsite, ResMgr.GetString("WebsiteTitle_AgilentDeveloperNetwork"));
                   break;
 
+               case ApplicationEventType.OpenAgilentWebHomePage:
                case ApplicationEventType.AgilentHomePageWeb:
                   this.ShowWebsite(IoPaths.AgilentHomePageWebsite, ResMgr.GetString("WebsiteTitle_AgilentHomePage"));
                   break;
 
+               case ApplicationEventType.InstrumentWebInterface:
                case ApplicationEventType.Support_Web:
                   // The support page depends on the resolved node, unlike the fixed websites
                   // above.

@@ -17,6 +17,7 @@ namespace Agilent.TMFramework.Connectivity
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Microsoft.Win32;
+	using Agilent.TMFramework.InternalUtils.WinForms;
 	
 	#endregion
 	

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
+using Agilent.TMFramework.InternalUtils.WinForms;
 
 namespace Agilent.TMFramework.Connectivity
 {
@@ -386,12 +387,12 @@ namespace Agilent.TMFramework.Connectivity
 				switch (visaStatus)
 				{
 					case AgilentVisaStatus.Uninitialized: break;
-					case AgilentVisaStatus.SpareVisa: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaPrimary"); break;
-					case AgilentVisaStatus.Remnants: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
-					case AgilentVisaStatus.SpareVisaSecondary: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
-					case AgilentVisaStatus.PrimaryVisaSecondary: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
-					case AgilentVisaStatus.PrimaryVisaServer: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
-					case AgilentVisaStatus.InProcessSpareVisa: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaPrimary"); break;
+					case AgilentVisaStatus.OperatingAsSecondaryInstallAsPrimary: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaPrimary"); break;
+					case AgilentVisaStatus.InstalledAsPrimaryNotOperating: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
+					case AgilentVisaStatus.InstalledAsSecondary: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
+					case AgilentVisaStatus.InstalledAsSecondaryVisaWithMissingDLL: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
+					case AgilentVisaStatus.InstalledAsPrimaryMissingVisa32DLL: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaSecondary"); break;
+					case AgilentVisaStatus.InstalledAsSecondaryButOperatingAsPrimary: m_visaStatusMessage = ResMgr.GetString("Status.AgilentVisaPrimary"); break;
 					default: break;
 				}
 			}
@@ -1948,7 +1949,7 @@ namespace Agilent.TMFramework.Connectivity
 			m_helpManualsSICLGuideMenuItem.Visible = m_controller.IsSiclGuidePresent();
 			m_helpManualsSICLHelpMenuItem.Visible = m_controller.IsSiclHelpFilePresent();
 			m_helpManualsSuiteHelpMenuItem.Visible = m_controller.IsAceHelpFilePresent();
-			m_helpManualsAgt488HelpMenuItem.Visible = m_controller.IsAgt488HelpFilePresent();
+			m_helpManualsAgt488HelpMenuItem.Visible = m_controller.IsTallalor488HelpFilePresent();
 			m_helpManualsVISAGuideMenuItem.Visible = m_controller.IsVisaGuidePresent();
 			m_helpManualsVISACOMHelpMenuItem.Visible = m_controller.IsVisaComHelpFilePresent();
 			m_helpManualsVISAHelpMenuItem.Visible = m_controller.IsVisaHelpFilePresent();
@@ -2664,7 +2665,7 @@ namespace Agilent.TMFramework.Connectivity
 				if (e == null) return;
 
 				// ConfigWatcher tripped a refresh
-				if (sender is ConfigurationWatcher && e.EventType == ApplicationEventType.RefreshTriggered)
+				if (sender is ConfigurationWatcher && e.EventType == ApplicationEventType.RunningConfigurationDataChanged)
 				{
 					// The 10 ms timer moves the refresh out of the watcher's call and onto the UI
 					// message loop. This returns at once, and repeated triggers are merged.
@@ -2673,7 +2674,7 @@ namespace Agilent.TMFramework.Connectivity
 					return;
 				}
 
-				if (sender is RemoteIoWatcher && e.EventType == ApplicationEventType.ReflectRemoteIo)
+				if (sender is RemoteIoWatcher && e.EventType == ApplicationEventType.RemoteIoServerStatusChanged)
 				{
 					m_updateRemoteIoTimer.Interval = 10;
 					m_updateRemoteIoTimer.Enabled = true;
