@@ -908,8 +908,10 @@ namespace Agilent.TMFramework.Connectivity {
          try {
             // The node's VISA address, when it has one, is passed so the tool opens that resource.
             string visaAddress = String.Empty;
-            if (ixTreeNode != null && ixTreeNode.IocElement != null) {
-               visaAddress = ixTreeNode.IocElement.VisaAddress;
+            if (ixTreeNode != null && ixTreeNode.IocElement is IocDevice) {
+               visaAddress = ((IocDevice) ixTreeNode.IocElement).VisaAddress;
+            } else if (ixTreeNode != null && ixTreeNode.IocElement is IocVisaAlias) {
+               visaAddress = ((IocVisaAlias) ixTreeNode.IocElement).AliasName;
             }
             if (File.Exists(IoPaths.InteractiveIo)) {
                Process.Start(IoPaths.InteractiveIo, visaAddress);

@@ -159,6 +159,8 @@ namespace Agilent.TMFramework.Connectivity
 
 		private bool m_refreshTimerBusy = false;
 
+		private bool m_exitSent = false;
+
 		private string m_visaStatusMessage = String.Empty;
 
 		#endregion
@@ -1960,7 +1962,8 @@ namespace Agilent.TMFramework.Connectivity
 		#region Menu Event Handlers
 		private void m_fileExitMenuItem_Click(object sender, System.EventArgs e)
 		{
-			OnApplicationEvent(new ApplicationEventArgs(ApplicationEventType.ExitApplication, null));
+			// Closing sends ExitApplication and saves the window's settings, as the close box does.
+			Close();
 		}
 
 		private void m_editUndoMenuItem_Click(object sender, System.EventArgs e)
@@ -2506,6 +2509,14 @@ namespace Agilent.TMFramework.Connectivity
 
 		private void ApplicationWindow_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// The controller's Application.Exit raises Closing once more: the exit is under way, so
+			// that close goes ahead.
+			if (m_exitSent)
+			{
+				return;
+			}
+			m_exitSent = true;
+
 			// Raised straight through the event rather than through OnApplicationEvent, so this
 			// throws if no handler is attached.
 			SendApplicationEvent(this, new ApplicationEventArgs(ApplicationEventType.ExitApplication, null));

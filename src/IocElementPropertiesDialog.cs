@@ -1,0 +1,136 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Agilent.TMFramework.Connectivity
+{
+	/// <summary>
+	/// Edits an element's editable properties: its name, and a device's address (host name on
+	/// TCPIP). OK refuses an empty or duplicate name or address with a message and stays open;
+	/// the dialog itself changes nothing: Apply, called after OK, does.
+	/// </summary>
+	public class IocElementPropertiesDialog : Form
+	{
+		#region Constructors
+		internal IocElementPropertiesDialog(IocElement element, IocSystem model)
+		{
+			m_element = element;
+			m_model = model;
+			m_device = element as IocDevice;
+
+			this.Text = ResMgr.GetString("PropertiesDialog_Title");
+			this.FormBorderStyle = FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = FormStartPosition.CenterParent;
+			this.ClientSize = new Size(360, 130);
+
+			m_nameTextBox = AddField(ResMgr.GetString("PropertiesDialog_Name"), element.Name, 12);
+			m_nameTextBox.ReadOnly = (element is IocSystem);
+			if (m_device != null)
+			{
+				string label = (m_device is IocInstrumentTcpip) ? "PropertiesDialog_HostName" : "PropertiesDialog_Address";
+				m_addressTextBox = AddField(ResMgr.GetString(label), m_device.Address, 44);
+			}
+
+			Button okButton = new Button();
+			okButton.Text = ResMgr.GetString("Dialog_OK");
+			okButton.Location = new Point(192, 92);
+			okButton.Click += new EventHandler(this.m_okButton_Click);
+			Button cancelButton = new Button();
+			cancelButton.Text = ResMgr.GetString("Dialog_Cancel");
+			cancelButton.Location = new Point(276, 92);
+			cancelButton.DialogResult = DialogResult.Cancel;
+			this.Controls.Add(okButton);
+			this.Controls.Add(cancelButton);
+			this.AcceptButton = okButton;
+			this.CancelButton = cancelButton;
+		}
+		#endregion
+
+		#region Internal Methods
+		/// <summary>
+		/// True when OK was given with another name or address than the element has.
+		/// </summary>
+		internal bool Changed
+		{
+			get
+			{
+				return this.DialogResult == DialogResult.OK &&
+					(this.NewName != m_element.Name || (m_device != null && this.NewAddress != m_device.Address));
+			}
+		}
+
+		/// <summary>
+		/// Gives the element the name and address entered; a device's aliases follow its address.
+		/// </summary>
+		internal void Apply()
+		{
+			if (m_device != null && this.NewAddress != m_device.Address)
+			{
+				m_model.ChangeAddress(m_device, this.NewAddress);
+			}
+			if (this.NewName != m_nameTextBox.Tag as string)
+			{
+				m_element.Name = this.NewName;
+			}
+		}
+		#endregion
+
+		#region Private Methods
+		private string NewName
+		{
+			get {return m_nameTextBox.Text.Trim();}
+		}
+
+		private string NewAddress
+		{
+			get {return m_addressTextBox.Text.Trim();}
+		}
+
+		private TextBox AddField(string label, string text, int top)
+		{
+			Label fieldLabel = new Label();
+			fieldLabel.Text = label;
+			fieldLabel.Location = new Point(12, top + 3);
+			fieldLabel.Size = new Size(90, 20);
+			TextBox textBox = new TextBox();
+			textBox.Text = text;
+			textBox.Tag = text;
+			textBox.Location = new Point(108, top);
+			textBox.Size = new Size(240, 20);
+			this.Controls.Add(fieldLabel);
+			this.Controls.Add(textBox);
+			return textBox;
+		}
+
+		private void m_okButton_Click(object sender, EventArgs e)
+		{
+			string message = null;
+			if (!(m_element is IocSystem))
+			{
+				message = m_model.CheckName(m_element, this.NewName);
+			}
+			if (message == null && m_device != null)
+			{
+				message = m_model.CheckAddress(m_device.Interface, m_device, this.NewAddress);
+			}
+			if (message != null)
+			{
+				MessageBox.Show(this, message, ResMgr.GetString("DialogTitle_ConnectionExpert"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return;
+			}
+			this.DialogResult = DialogResult.OK;
+		}
+		#endregion
+
+		#region Member Variables
+		private IocElement m_element;
+		private IocSystem m_model;
+		private IocDevice m_device;
+		private TextBox m_nameTextBox;
+		private TextBox m_addressTextBox;
+		#endregion
+	}
+}
