@@ -45,17 +45,47 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Directory.Delete(Folder, true);
 		}
 
-		/// <summary>Lays the stand-in install out afresh, with the sample hardware file.</summary>
+		/// <summary>
+		/// Lays the stand-in install out afresh, with the sample hardware file and no saved
+		/// configuration, and forgets the user settings.
+		/// </summary>
 		public static void ResetStandIn()
 		{
 			Run("sh", Path.Combine(Repo, "stubs/tools/setup-standin.sh") + " " + Root + " --new-hardware");
 			File.Delete(Path.Combine(Root, "tools.log"));
+			Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Agilent\IO Libraries\CurrentVersion\Configuration", false);
+			string settings = Path.Combine(Folder, "config");
+			if (Directory.Exists(settings))
+			{
+				Directory.Delete(settings, true);
+			}
 		}
 
 		public static string ToolsLog()
 		{
 			string log = Path.Combine(Root, "tools.log");
 			return File.Exists(log) ? File.ReadAllText(log) : String.Empty;
+		}
+
+		/// <summary>
+		/// Starts a program; the action runs while it is up. Returns its exit code once it ends
+		/// (fails when it has not ended 30 s later).
+		/// </summary>
+		public static int RunWhile(string file, string arguments, Action<Process> whileRunning)
+		{
+			using (Process process = Process.Start(new ProcessStartInfo(file, arguments) {UseShellExecute = false}))
+			{
+				if (whileRunning != null)
+				{
+					whileRunning(process);
+				}
+				if (!process.WaitForExit(30000))
+				{
+					process.Kill();
+					Assert.Fail(file + " " + arguments + " did not end");
+				}
+				return process.ExitCode;
+			}
 		}
 
 		public static int Run(string file, string arguments)
