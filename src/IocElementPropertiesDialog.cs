@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Agilent.TMFramework.Connectivity
@@ -18,34 +17,17 @@ namespace Agilent.TMFramework.Connectivity
 			m_model = model;
 			m_device = element as IocDevice;
 
-			this.Text = ResMgr.GetString("PropertiesDialog_Title");
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.MaximizeBox = false;
-			this.MinimizeBox = false;
-			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.ClientSize = new Size(360, 130);
-
-			m_nameTextBox = AddField(ResMgr.GetString("PropertiesDialog_Name"), element.Name, 12);
+			IocExplorer.InitializeDialog(this, ResMgr.GetString("PropertiesDialog_Title"));
+			m_nameTextBox = AddField(ResMgr.GetString("PropertiesDialog_Name"), element.Name);
 			m_nameTextBox.ReadOnly = (element is IocSystem);
 			if (m_device != null)
 			{
 				string label = (m_device is IocInstrumentTcpip) ? "PropertiesDialog_HostName" : "PropertiesDialog_Address";
-				m_addressTextBox = AddField(ResMgr.GetString(label), m_device.Address, 44);
+				m_addressTextBox = AddField(ResMgr.GetString(label), m_device.Address);
 			}
-
-			Button okButton = new Button();
-			okButton.Text = ResMgr.GetString("Dialog_OK");
-			okButton.Location = new Point(192, 92);
+			Button okButton = IocExplorer.AddButtons(this);
+			okButton.DialogResult = DialogResult.None;
 			okButton.Click += new EventHandler(this.m_okButton_Click);
-			Button cancelButton = new Button();
-			cancelButton.Text = ResMgr.GetString("Dialog_Cancel");
-			cancelButton.Location = new Point(276, 92);
-			cancelButton.DialogResult = DialogResult.Cancel;
-			this.Controls.Add(okButton);
-			this.Controls.Add(cancelButton);
-			this.AcceptButton = okButton;
-			this.CancelButton = cancelButton;
 		}
 		#endregion
 
@@ -67,11 +49,12 @@ namespace Agilent.TMFramework.Connectivity
 		/// </summary>
 		internal void Apply()
 		{
+			bool renamed = (this.NewName != m_element.Name);
 			if (m_device != null && this.NewAddress != m_device.Address)
 			{
 				m_model.ChangeAddress(m_device, this.NewAddress);
 			}
-			if (this.NewName != m_nameTextBox.Tag as string)
+			if (renamed)
 			{
 				m_element.Name = this.NewName;
 			}
@@ -89,19 +72,10 @@ namespace Agilent.TMFramework.Connectivity
 			get {return m_addressTextBox.Text.Trim();}
 		}
 
-		private TextBox AddField(string label, string text, int top)
+		private TextBox AddField(string label, string text)
 		{
-			Label fieldLabel = new Label();
-			fieldLabel.Text = label;
-			fieldLabel.Location = new Point(12, top + 3);
-			fieldLabel.Size = new Size(90, 20);
-			TextBox textBox = new TextBox();
+			TextBox textBox = (TextBox) IocExplorer.AddField(this, label, new TextBox(), 20);
 			textBox.Text = text;
-			textBox.Tag = text;
-			textBox.Location = new Point(108, top);
-			textBox.Size = new Size(240, 20);
-			this.Controls.Add(fieldLabel);
-			this.Controls.Add(textBox);
 			return textBox;
 		}
 

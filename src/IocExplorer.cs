@@ -914,6 +914,15 @@ namespace Agilent.TMFramework.Connectivity
 		private static Form CreateDialog(string title)
 		{
 			Form dialog = new Form();
+			InitializeDialog(dialog, title);
+			return dialog;
+		}
+
+		/// <summary>
+		/// Makes the form a small fixed dialog, with no fields yet.
+		/// </summary>
+		internal static void InitializeDialog(Form dialog, string title)
+		{
 			dialog.Text = title;
 			dialog.FormBorderStyle = FormBorderStyle.FixedDialog;
 			dialog.MaximizeBox = false;
@@ -921,13 +930,12 @@ namespace Agilent.TMFramework.Connectivity
 			dialog.ShowInTaskbar = false;
 			dialog.StartPosition = FormStartPosition.CenterParent;
 			dialog.ClientSize = new Size(360, 12);
-			return dialog;
 		}
 
 		/// <summary>
 		/// Adds a labelled field under those already in the dialog.
 		/// </summary>
-		private static Control AddField(Form dialog, string label, Control field, int height)
+		internal static Control AddField(Form dialog, string label, Control field, int height)
 		{
 			int top = dialog.ClientSize.Height;
 			Label fieldLabel = new Label();
@@ -943,28 +951,37 @@ namespace Agilent.TMFramework.Connectivity
 		}
 
 		/// <summary>
-		/// Adds OK and Cancel under the fields and shows the dialog.
+		/// Shows the dialog, adding OK and Cancel under its fields if it has none.
 		/// </summary>
 		private DialogResult ShowDialog(Form dialog)
 		{
 			if (dialog.AcceptButton == null)
 			{
-				int top = dialog.ClientSize.Height;
-				Button okButton = new Button();
-				okButton.Text = ResMgr.GetString("Dialog_OK");
-				okButton.Location = new Point(192, top);
-				okButton.DialogResult = DialogResult.OK;
-				Button cancelButton = new Button();
-				cancelButton.Text = ResMgr.GetString("Dialog_Cancel");
-				cancelButton.Location = new Point(276, top);
-				cancelButton.DialogResult = DialogResult.Cancel;
-				dialog.Controls.Add(okButton);
-				dialog.Controls.Add(cancelButton);
-				dialog.AcceptButton = okButton;
-				dialog.CancelButton = cancelButton;
-				dialog.ClientSize = new Size(360, top + 38);
+				AddButtons(dialog);
 			}
 			return dialog.ShowDialog(Owner);
+		}
+
+		/// <summary>
+		/// Adds OK and Cancel under the fields; returns OK.
+		/// </summary>
+		internal static Button AddButtons(Form dialog)
+		{
+			int top = dialog.ClientSize.Height;
+			Button okButton = new Button();
+			okButton.Text = ResMgr.GetString("Dialog_OK");
+			okButton.Location = new Point(192, top);
+			okButton.DialogResult = DialogResult.OK;
+			Button cancelButton = new Button();
+			cancelButton.Text = ResMgr.GetString("Dialog_Cancel");
+			cancelButton.Location = new Point(276, top);
+			cancelButton.DialogResult = DialogResult.Cancel;
+			dialog.Controls.Add(okButton);
+			dialog.Controls.Add(cancelButton);
+			dialog.AcceptButton = okButton;
+			dialog.CancelButton = cancelButton;
+			dialog.ClientSize = new Size(360, top + 38);
+			return okButton;
 		}
 
 		private static Form CreateProgressForm(string title, string description, out ProgressEventHandler report)
