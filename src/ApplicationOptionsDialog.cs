@@ -651,11 +651,11 @@ namespace Agilent.TMFramework.Connectivity
 			// Two resource strings joined by a blank line.
 			m_nicStatusLabel2.Text = ResMgr.GetString("Tallalor488Discussion1") + "\n\n" + ResMgr.GetString("Tallalor488Discussion2");
 			
-			// Both statuses tick the checkbox, including UsingAgilentGpibAndPermDisabled. Any
-			// other status, such as UsingTempAgilentGpib or UsingThirdPartyGpib, leaves it
-			// unticked.
+			// The two statuses that Set488State records on enabling tick the checkbox. The two it
+			// records on disabling, UsingAgilentGpibAndPermDisabled and UsingThirdPartyGpib, leave
+			// it unticked.
 			if((gpib32Status == Gpib32Status.UsingAgilentGpib) ||
-				(gpib32Status == Gpib32Status.UsingAgilentGpibAndPermDisabled))
+				(gpib32Status == Gpib32Status.UsingTempAgilentGpib))
 			{
 				m_useNicCheckBox.Checked = true;
 				// Keeps IocUtility's enable flag in step with what the checkbox shows.

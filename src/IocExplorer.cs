@@ -85,7 +85,7 @@ namespace Agilent.TMFramework.Connectivity
 		/// </summary>
 		public void DiscoverAll(IxTreeNode node, string title, string description)
 		{
-			Rediscover(null, SelectedIdentity, title, description);
+			Rediscover(null, true, SelectedIdentity, title, description);
 		}
 
 		/// <summary>
@@ -94,11 +94,13 @@ namespace Agilent.TMFramework.Connectivity
 		public void DiscoverResource(IxTreeNode node, string title, string description)
 		{
 			IxTreeNode current = Resolve(node);
-			Rediscover((current == null) ? null : current.IocElement, SelectedIdentity, title, description);
+			Rediscover((current == null) ? null : current.IocElement, true, SelectedIdentity, title, description);
 		}
 
 		/// <summary>
-		/// Reloads what another program saved, then rediscovers everything, keeping the selection.
+		/// Reloads what another program (or this one) saved, then finds the state of everything
+		/// again, keeping the selection; it adds nothing found (or a deleted instrument would
+		/// come back at once): the user's refresh does.
 		/// </summary>
 		public void DiscoverAllFromExternalEvent(IxTreeNode selectedNode, string title, string description)
 		{
@@ -110,13 +112,13 @@ namespace Agilent.TMFramework.Connectivity
 			{
 				IoLog.Error(e.ToString(), "IocExplorer.DiscoverAllFromExternalEvent");
 			}
-			Rediscover(null, IdentityOf(selectedNode), title, description);
+			Rediscover(null, false, IdentityOf(selectedNode), title, description);
 		}
 
 		/// <summary>
 		/// Reloads what another program saved for the interface of one VISA id (e.g. GPIB0 or
 		/// GPIB0::22::INSTR): the interface, its devices and their aliases; then rediscovers that
-		/// interface, keeping the selection. An id of no interface reloads everything.
+		/// interface's state, keeping the selection. An id of no interface reloads everything.
 		/// </summary>
 		public void DiscoverSelectedVisaIdFromExternalEvent(IxTreeNode selectedNode, string visaId, string title, string description)
 		{
@@ -152,7 +154,7 @@ namespace Agilent.TMFramework.Connectivity
 			}
 			if (ioInterface != null)
 			{
-				Rediscover(ioInterface, IdentityOf(selectedNode), title, description);
+				Rediscover(ioInterface, false, IdentityOf(selectedNode), title, description);
 			}
 			else
 			{
@@ -809,11 +811,11 @@ namespace Agilent.TMFramework.Connectivity
 		}
 
 		/// <summary>
-		/// Rediscovers scope (everything when null or the computer: new interfaces are added
-		/// only with auto-configuration on), adding new instruments, with a progress window
-		/// when there is a title; then refills the tree with that identity selected.
+		/// Rediscovers scope (everything when null or the computer), with addFound adding new
+		/// instruments (and new interfaces, only with auto-configuration on), with a progress
+		/// window when there is a title; then refills the tree with that identity selected.
 		/// </summary>
-		private void Rediscover(IocElement scope, string selectIdentity, string title, string description)
+		private void Rediscover(IocElement scope, bool addFound, string selectIdentity, string title, string description)
 		{
 			Form progressForm = null;
 			try
@@ -824,7 +826,7 @@ namespace Agilent.TMFramework.Connectivity
 					progressForm = CreateProgressForm(title, description, out report);
 				}
 				bool all = (scope == null || scope is IocSystem);
-				m_model.Discover(scope, all && GetSetting(AutoConfigurationSetting), true, report);
+				m_model.Discover(scope, addFound && all && GetSetting(AutoConfigurationSetting), addFound, report);
 			}
 			catch (Exception e)
 			{

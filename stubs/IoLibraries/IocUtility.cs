@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using System.Threading;
-using Microsoft.Win32;
 
 namespace Agilent.TMFramework.Connectivity
 {
@@ -181,10 +180,15 @@ namespace Agilent.TMFramework.Connectivity
 			s_configSnapshot = ConfigurationSnapshot();
 		}
 
-		/// <summary>1 as soon as the stored configuration differs from the last snapshot, 0 after ms.</summary>
+		/// <summary>
+		/// 1 once the stored configuration differs from the last snapshot and the writer is done
+		/// (the same on two polls in a row, past ms if need be), as the host signals after a
+		/// write; 0 after ms without a change.
+		/// </summary>
 		public static int ConfigChangeWait(int ms)
 		{
 			string snapshot = s_configSnapshot ?? ConfigurationSnapshot();
+			string last = null;
 			DateTime end = DateTime.UtcNow.AddMilliseconds(ms);
 			while (true)
 			{
@@ -194,14 +198,18 @@ namespace Agilent.TMFramework.Connectivity
 				{
 					snapshot = current;
 				}
-				else if (current != null && current != snapshot)
+				if (current != null && snapshot != null && current != snapshot)
 				{
-					return 1;
+					if (current == last)
+					{
+						return 1;
+					}
 				}
-				if (DateTime.UtcNow >= end)
+				else if (DateTime.UtcNow >= end)
 				{
 					return 0;
 				}
+				last = current;
 				Thread.Sleep(ConfigPollMs);
 			}
 		}
@@ -345,19 +353,27 @@ namespace Agilent.TMFramework.Connectivity
 		}
 
 		/// <summary>
-		/// Every subkey path, value name and value of the stored configuration, read-only; empty
-		/// when the key does not exist, null when it could not be read.
+		/// Every key folder of the stored configuration with the time its values file was written,
+		/// from the files that Mono keeps the registry in (MONO_REGISTRY_PATH or /etc/mono/registry,
+		/// key names lowercased); empty when the key does not exist, null when it could not be read.
+		/// Only the file system is asked: the program's own thread saves by deleting and rewriting
+		/// the key, and Mono's registry breaks (short reads, failed saves) when another thread of
+		/// the same process reads a key meanwhile.
 		/// </summary>
 		private static string ConfigurationSnapshot()
 		{
+			string store = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") ?? "/etc/mono/registry";
+			string folder = Path.Combine(store, "LocalMachine/" + (StandInInstall.RegistryKeyName + @"\Configuration").ToLowerInvariant().Replace('\\', '/'));
 			StringBuilder text = new StringBuilder();
 			try
 			{
-				using (RegistryKey key = Registry.LocalMachine.OpenSubKey(StandInInstall.RegistryKeyName + @"\Configuration", false))
+				if (Directory.Exists(folder))
 				{
-					if (key != null)
+					string[] folders = Directory.GetDirectories(folder, "*", SearchOption.AllDirectories);
+					Array.Sort(folders, StringComparer.Ordinal);
+					foreach (string keyFolder in folders)
 					{
-						AppendKey(text, key, String.Empty);
+						text.Append(keyFolder).Append('|').Append(File.GetLastWriteTimeUtc(Path.Combine(keyFolder, "values.xml")).Ticks).Append('\n');
 					}
 				}
 			}
@@ -366,34 +382,6 @@ namespace Agilent.TMFramework.Connectivity
 				return null;
 			}
 			return text.ToString();
-		}
-
-		private static void AppendKey(StringBuilder text, RegistryKey key, string path)
-		{
-			string[] names = key.GetValueNames();
-			Array.Sort(names, StringComparer.Ordinal);
-			foreach (string name in names)
-			{
-				object value = key.GetValue(name);
-				string[] list = value as string[];
-				byte[] bytes = value as byte[];
-				string valueText = (list != null) ? String.Join("\0", list) :
-					(bytes != null) ? BitConverter.ToString(bytes) : Convert.ToString(value);
-				text.Append(path).Append('|').Append(name).Append('=').Append(valueText).Append('\n');
-			}
-			string[] subKeys = key.GetSubKeyNames();
-			Array.Sort(subKeys, StringComparer.Ordinal);
-			foreach (string subKey in subKeys)
-			{
-				using (RegistryKey child = key.OpenSubKey(subKey, false))
-				{
-					if (child != null)
-					{
-						text.Append(path).Append('\\').Append(subKey).Append('\n');
-						AppendKey(text, child, path + "\\" + subKey);
-					}
-				}
-			}
 		}
 
 		#endregion

@@ -8,25 +8,34 @@ namespace Agilent.TMFramework.Connectivity
 {
 	/// <summary>
 	/// The stand-in install folder ("root") is the registry value BaseDir under
-	/// HKEY_LOCAL_MACHINE\SOFTWARE\Agilent\IO Libraries\CurrentVersion, read on every call.
-	/// Reads give defaults when it is not set up; writes throw.
+	/// HKEY_LOCAL_MACHINE\SOFTWARE\Agilent\IO Libraries\CurrentVersion, read until it is set
+	/// and then kept for the process. Reads give defaults when it is not set up; writes throw.
 	/// </summary>
 	internal static class StandInInstall
 	{
 		internal const string RegistryKeyName = @"SOFTWARE\Agilent\IO Libraries\CurrentVersion";
 
-		/// <summary>The install folder, or null when the stand-in is not set up.</summary>
+		/// <summary>
+		/// The install folder, or null when the stand-in is not set up. Kept once read: the
+		/// watchers poll the state files on their threads, and under Mono two threads that open
+		/// one registry key at once now and then read no value.
+		/// </summary>
 		internal static string Root
 		{
 			get
 			{
+				if (s_root != null)
+				{
+					return s_root;
+				}
 				try
 				{
 					using (RegistryKey key = Registry.LocalMachine.OpenSubKey(RegistryKeyName, false))
 					{
 						object value = (key == null) ? null : key.GetValue("BaseDir");
 						string root = (value == null) ? null : value.ToString();
-						return String.IsNullOrEmpty(root) ? null : root;
+						s_root = String.IsNullOrEmpty(root) ? null : root;
+						return s_root;
 					}
 				}
 				catch (Exception)
@@ -101,5 +110,7 @@ namespace Agilent.TMFramework.Connectivity
 				File.Delete(path);
 			}
 		}
+
+		private static string s_root = null;
 	}
 }

@@ -1,6 +1,7 @@
 // Stand-in install helper for setup-standin.sh (not part of the program): writes registry values
 // under HKEY_LOCAL_MACHINE, which Mono keeps in /etc/mono/registry.
-// Arguments: key name value [key name value ...]; an empty name only creates the key.
+// Arguments: key name value [key name value ...]; an empty name only creates the key; the value
+// "toggle" flips a "0"/"1" value (the IO Control stand-in hides its VXI dialog so).
 using System;
 using Microsoft.Win32;
 
@@ -19,7 +20,12 @@ class SetRegistry
 			{
 				if (args[i + 1].Length > 0)
 				{
-					key.SetValue(args[i + 1], args[i + 2]);
+					string value = args[i + 2];
+					if (value == "toggle")
+					{
+						value = "1".Equals(key.GetValue(args[i + 1])) ? "0" : "1";
+					}
+					key.SetValue(args[i + 1], value);
 				}
 			}
 		}

@@ -64,12 +64,10 @@ printf '15.0.0\n' > state/version
 printf '0\n' > state/gpib32.status
 printf 'True\n' > state/agilent488.enabled
 
-# Registry values that the program reads.
-build=$(mktemp -d)
-trap 'rm -rf "$build"' EXIT
-mcs -nologo -out:"$build/SetRegistry.exe" "$here/SetRegistry.cs"
+# Registry values that the program reads (bin/SetRegistry.exe is kept for the IO Control stand-in).
+mcs -nologo -out:bin/SetRegistry.exe "$here/SetRegistry.cs"
 io='SOFTWARE\Agilent\IO Libraries\CurrentVersion'
-mono "$build/SetRegistry.exe" \
+mono bin/SetRegistry.exe \
 	"$io" BaseDir "$root" \
 	"$io" RmDialogHidden 0 \
 	"$io" IoControlHidden 0 \
