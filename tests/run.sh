@@ -8,7 +8,7 @@ runner="$HOME/.nuget/packages/nunit.consolerunner/3.22.0/tools/nunit3-console.ex
 out=tests/bin/Debug/net48
 export MONO_IOMAP=all
 set +e
-xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$out/Connectivity.Tests.dll" --inprocess --noresult --work="$out" "$@" 2>&1 | tee "$out/test-output.txt"
+xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" "$out/Connectivity.Tests.dll" --inprocess --noresult --work="$PWD/$out" "$@" 2>&1 | tee "$out/test-output.txt"
 set -e
 summary=$(grep -E "^\s*Test Count:" "$out/test-output.txt" | tail -n 1)
 passed=$(echo "$summary" | sed -E 's/.*Passed: ([0-9]+).*/\1/')
