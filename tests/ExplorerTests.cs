@@ -373,7 +373,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		{
 			return delegate(Form form)
 			{
-				messages.Add((string) form.GetType().GetField("msgbox_text", Private).GetValue(form));
+				messages.Add(Harness.TextOf(form));
 				return result;
 			};
 		}

@@ -130,14 +130,14 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			return all;
 		}
 
-		static string TextOf(Form form)
+		/// <summary>
+		/// The dialog's message: Mono's message box draws its text itself, so it is read from the
+		/// box; other dialogs give the texts of their controls.
+		/// </summary>
+		public static string TextOf(Form form)
 		{
-			string text = String.Empty;
-			foreach (Control control in Controls(form))
-			{
-				text += control.Text + " ";
-			}
-			return text;
+			FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+			return (text != null) ? (string) text.GetValue(form) : String.Join(" ", Controls(form).ConvertAll(c => c.Text));
 		}
 
 		/// <summary>The node whose text starts with the given text, anywhere below the node.</summary>

@@ -85,8 +85,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			string message = null;
 			Harness.Answer(delegate(Form form)
 			{
-				FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-				message = (text != null) ? (string) text.GetValue(form) : String.Join(" ", Harness.Controls(form).ConvertAll(c => c.Text));
+				message = Harness.TextOf(form);
 				return (answer == null) ? DialogResult.OK : answer(form);
 			});
 			Click(item);
