@@ -161,6 +161,9 @@ namespace Agilent.TMFramework.Connectivity
 
 		private bool m_exitSent = false;
 
+		private System.Collections.Generic.List<Form> m_closedDialogs = new System.Collections.Generic.List<Form>();
+		private System.Windows.Forms.Timer m_closeAfterDialogsTimer = null;
+
 		private string m_visaStatusMessage = String.Empty;
 
 		#endregion
@@ -2513,6 +2516,30 @@ namespace Agilent.TMFramework.Connectivity
 			// that close goes ahead.
 			if (m_exitSent)
 			{
+				return;
+			}
+			// Under Mono, Application.Exit in a dialog's message loop (the error report's, after
+			// an exception in a dialog) ends only that loop, and the main loop would wait for this
+			// disposed window for ever: the dialogs are closed first, and this window closes from
+			// the main loop once their loops have ended.
+			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+			{
+				if (form.Modal)
+				{
+					m_closedDialogs.Add(form);
+					form.Close();
+				}
+			}
+			if (m_closedDialogs.Exists(delegate(Form dialog) {return dialog.Modal;}))
+			{
+				e.Cancel = true;
+				if (m_closeAfterDialogsTimer == null)
+				{
+					m_closeAfterDialogsTimer = new System.Windows.Forms.Timer(components);
+					m_closeAfterDialogsTimer.Interval = 50;
+					m_closeAfterDialogsTimer.Tick += delegate {Close();};
+					m_closeAfterDialogsTimer.Start();
+				}
 				return;
 			}
 			m_exitSent = true;

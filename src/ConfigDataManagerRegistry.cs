@@ -97,6 +97,9 @@ namespace Agilent.TMFramework.Connectivity
 					}
 				}
 			}
+			// This process's own save is no outside change: its ConfigurationWatcher reports
+			// only the changes saved by other processes.
+			IocUtility.ResetConfigChangeEvent();
 		}
 		#endregion
 

@@ -22,7 +22,6 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		ApplicationServices m_services;
 		ApplicationWindow m_window;
 		int m_reloads;
-		System.Diagnostics.Stopwatch m_sinceReload = new System.Diagnostics.Stopwatch();
 
 		[SetUp]
 		public void SetUp()
@@ -296,9 +295,6 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			m_window.Location = new Point(40, 30);
 			m_window.Size = new Size(900, 700);
 			m_window.GuidePanelSize = new Size(250, m_window.GuidePanelSize.Height);
-			// The watcher would report the exit's save to the closed window, whose message loop
-			// has ended in the program by then (not so in a test).
-			((ConfigurationWatcher) typeof(ApplicationController).GetField("m_configurationWatcher", Private).GetValue(m_window.Controller)).Stop();
 			m_window.Close();
 			Application.DoEvents();
 			typeof(ApplicationMain).GetMethod("FinalizeApplicationServices", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] {m_services});
@@ -324,7 +320,6 @@ namespace Agilent.TMFramework.Connectivity.Tests
 				if (e.EventType == ApplicationEventType.UpdateRefresh)
 				{
 					m_reloads++;
-					m_sinceReload.Restart();
 				}
 			};
 			// The ConfigurationWatcher's thread takes its first snapshot a little after the start;
@@ -334,9 +329,8 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		}
 
 		/// <summary>
-		/// Answers the dialog (when there is an answer) and makes the change; then waits until the
-		/// window has reloaded what it saved (the ConfigurationWatcher reports every save) and no
-		/// other reload follows.
+		/// Answers the dialog (when there is an answer) and makes the change; the window's own save
+		/// is no outside change, so the ConfigurationWatcher reports nothing and no reload follows.
 		/// </summary>
 		void Change(Func<Form, DialogResult> answer, Action change)
 		{
@@ -347,7 +341,9 @@ namespace Agilent.TMFramework.Connectivity.Tests
 				Harness.Answer(answer);
 			}
 			change();
-			Harness.Pump(delegate {return m_reloads > 0 && m_sinceReload.ElapsedMilliseconds > 500;});
+			System.Diagnostics.Stopwatch changed = System.Diagnostics.Stopwatch.StartNew();
+			Harness.Pump(delegate {return changed.ElapsedMilliseconds > 500;});
+			Assert.AreEqual(0, m_reloads, "reloaded its own save");
 			Assert.AreNotEqual(count, m_services.UndoStack.Count, "an undo entry");
 		}
 

@@ -14,6 +14,8 @@ namespace Agilent.TMFramework.InternalUtils.WinForms
 		#region Constructor
 		public ErrorReporterForm(ErrorReporter reporter)
 		{
+			// The size comes first: anchored controls keep their distances to the edges it sets.
+			ClientSize = new Size(500, 344);
 			Label noteLabel = new Label();
 			noteLabel.Text = "Sending the error report to " + reporter.Address + " is not available here.";
 			noteLabel.Location = new Point(8, 8);
@@ -42,7 +44,6 @@ namespace Agilent.TMFramework.InternalUtils.WinForms
 			Controls.Add(okButton);
 			AcceptButton = okButton;
 			Text = reporter.ApplicationName;
-			ClientSize = new Size(500, 344);
 			StartPosition = FormStartPosition.CenterScreen;
 		}
 		#endregion

@@ -174,7 +174,11 @@ namespace Agilent.TMFramework.Connectivity
 
 		#region Configuration change
 
-		/// <summary>Takes a snapshot of the stored configuration (the registry subtree).</summary>
+		/// <summary>
+		/// Takes a snapshot of the stored configuration (the registry subtree). A wait on another
+		/// thread of this process compares with the newest snapshot, so a reset right after this
+		/// process's own save keeps that save from being signaled.
+		/// </summary>
 		public static void ResetConfigChangeEvent()
 		{
 			s_configSnapshot = ConfigurationSnapshot();
@@ -183,21 +187,21 @@ namespace Agilent.TMFramework.Connectivity
 		/// <summary>
 		/// 1 once the stored configuration differs from the last snapshot and the writer is done
 		/// (the same on two polls in a row, past ms if need be), as the host signals after a
-		/// write; 0 after ms without a change.
+		/// write by another process; 0 after ms without a change.
 		/// </summary>
 		public static int ConfigChangeWait(int ms)
 		{
-			string snapshot = s_configSnapshot ?? ConfigurationSnapshot();
 			string last = null;
 			DateTime end = DateTime.UtcNow.AddMilliseconds(ms);
 			while (true)
 			{
 				// A snapshot that could not be read (null) counts as no change.
 				string current = ConfigurationSnapshot();
-				if (snapshot == null)
+				if (s_configSnapshot == null)
 				{
-					snapshot = current;
+					s_configSnapshot = current;
 				}
+				string snapshot = s_configSnapshot;
 				if (current != null && snapshot != null && current != snapshot)
 				{
 					if (current == last)
@@ -386,6 +390,6 @@ namespace Agilent.TMFramework.Connectivity
 
 		#endregion
 
-		private static string s_configSnapshot = null;
+		private static volatile string s_configSnapshot = null;
 	}
 }
