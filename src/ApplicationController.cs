@@ -1083,12 +1083,21 @@ namespace Agilent.TMFramework.Connectivity {
                   // restores the saved cursor once the window is shown.
                   m_applicationWindow.Cursor = Cursors.WaitCursor;
                   this.PerformApplicationStartup();
-                  m_applicationWindow.Show();
+                  // A reboot agreed to at startup has closed the window already.
+                  if (!m_exiting) {
+                     m_applicationWindow.Show();
+                  }
                   break;
 
                // Sent by ApplicationMain to exit this application.
                case ApplicationEventType.ExitApplication:
                case ApplicationEventType.Exit:
+                  // The Reboot case has saved and shut down already; its Application.Exit closes
+                  // the window, whose Closing sends this event: only the exit is left.
+                  if (m_exiting) {
+                     Application.Exit();
+                     break;
+                  }
                   // Exit asks about a reboot only when one is needed. Yes just sets the flag, and
                   // the normal save and exit follow either way.
                   if (m_instrumentExplorerController.IsRebootActionNeeded() == true)
@@ -1120,6 +1129,7 @@ namespace Agilent.TMFramework.Connectivity {
                   // The flag is set before the save and shutdown. Code that runs after the message
                   // loop ends can then see that a reboot was asked for.
                   ApplicationMain.RebootRequested = true;
+                  m_exiting = true;
                   this.PerformApplicationShutdown();
                   Application.Exit();
                   break;
@@ -1753,6 +1763,9 @@ namespace Agilent.TMFramework.Connectivity {
 
       // This ApplicationController's disposed flag.
       bool m_disposed;
+
+      // Set once a reboot has saved and shut down.
+      bool m_exiting;
 
 #endregion
 

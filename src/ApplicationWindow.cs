@@ -2254,6 +2254,7 @@ namespace Agilent.TMFramework.Connectivity
 					break;
 
 				case (int) ToolbarButtonIndex.EditAlias:
+					OnApplicationEvent(new ApplicationEventArgs(ApplicationEventType.AddVisaAlias, null));
 					break;
 
 				case (int) ToolbarButtonIndex.Delete:

@@ -45,18 +45,21 @@ namespace Agilent.TMFramework.Connectivity
 		}
 
 		/// <summary>
-		/// Gives the element the name and address entered; a device's aliases follow its address.
+		/// Gives the element of the model (the edited one, or the one of its identity in the
+		/// configuration as reloaded meanwhile) the name and address entered; a device's aliases
+		/// follow its address.
 		/// </summary>
-		internal void Apply()
+		internal void Apply(IocElement element, IocSystem model)
 		{
-			bool renamed = (this.NewName != m_element.Name);
-			if (m_device != null && this.NewAddress != m_device.Address)
+			IocDevice device = element as IocDevice;
+			bool renamed = (this.NewName != element.Name);
+			if (device != null && this.NewAddress != device.Address)
 			{
-				m_model.ChangeAddress(m_device, this.NewAddress);
+				model.ChangeAddress(device, this.NewAddress);
 			}
 			if (renamed)
 			{
-				m_element.Name = this.NewName;
+				element.Name = this.NewName;
 			}
 		}
 		#endregion

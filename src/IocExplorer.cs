@@ -247,10 +247,13 @@ namespace Agilent.TMFramework.Connectivity
 				string label = (ioInterface.Kind == "TCPIP") ? "PropertiesDialog_HostName" : "PropertiesDialog_Address";
 				TextBox addressBox = (TextBox) AddField(dialog, ResMgr.GetString(label), new TextBox(), 20);
 				addressBox.Text = (ioInterface.Kind == "ASRL") ? "-" : String.Empty;
-				if (ShowDialog(dialog) != DialogResult.OK)
+				// Another program's save may have reloaded the configuration while the dialog was
+				// open: the instrument goes on the interface as it is now, if it is still there.
+				if (ShowDialog(dialog) != DialogResult.OK || !AddInstrumentAllowed(current = Resolve(current)))
 				{
 					return;
 				}
+				ioInterface = InterfaceOf(current.IocElement);
 				string address = addressBox.Text.Trim();
 				if (Refused(m_model.CheckAddress(ioInterface, null, address)))
 				{
@@ -290,7 +293,7 @@ namespace Agilent.TMFramework.Connectivity
 			using (Form dialog = CreateDialog(String.Format(ResMgr.GetString("AddVisaAliasDialog_Title"), resource)))
 			{
 				TextBox nameBox = (TextBox) AddField(dialog, ResMgr.GetString("AddVisaAliasDialog_Alias"), new TextBox(), 20);
-				if (ShowDialog(dialog) != DialogResult.OK)
+				if (ShowDialog(dialog) != DialogResult.OK || Resolve(current) == null)
 				{
 					return;
 				}
@@ -323,12 +326,12 @@ namespace Agilent.TMFramework.Connectivity
 					return;
 				}
 				ShowDialog(dialog);
-				if (!dialog.Changed)
+				if (!dialog.Changed || (current = Resolve(current)) == null)
 				{
 					return;
 				}
 				IocSystem before = Snapshot();
-				dialog.Apply();
+				dialog.Apply(current.IocElement, m_model);
 				Discover(current.IocElement, false, false);
 				Commit(before, current.IocElement.Identity);
 			}
@@ -350,7 +353,7 @@ namespace Agilent.TMFramework.Connectivity
 			{
 				TextBox nameBox = (TextBox) AddField(dialog, ResMgr.GetString("PropertiesDialog_Name"), new TextBox(), 20);
 				nameBox.Text = element.Name;
-				if (ShowDialog(dialog) != DialogResult.OK || nameBox.Text.Trim() == element.Name)
+				if (ShowDialog(dialog) != DialogResult.OK || (current = Resolve(current)) == null || nameBox.Text.Trim() == (element = current.IocElement).Name)
 				{
 					return;
 				}
@@ -394,10 +397,11 @@ namespace Agilent.TMFramework.Connectivity
 		{
 			IxTreeNode current = Resolve(node);
 			IocInterface ioInterface = (current == null) ? null : current.IocElement as IocInterface;
-			if (ioInterface == null || !Confirm(String.Format(ResMgr.GetString("IocMessage_ConfirmDeleteInterface"), ioInterface.NodeText)))
+			if (ioInterface == null || !Confirm(String.Format(ResMgr.GetString("IocMessage_ConfirmDeleteInterface"), ioInterface.NodeText)) || (current = Resolve(current)) == null)
 			{
 				return;
 			}
+			ioInterface = (IocInterface) current.IocElement;
 			IocSystem before = Snapshot();
 			m_model.RemoveInterface(ioInterface);
 			Commit(before, m_model.Identity);
@@ -415,10 +419,11 @@ namespace Agilent.TMFramework.Connectivity
 				return;
 			}
 			string key = (element is IocDevice) ? "IocMessage_ConfirmDeleteInstrument" : "IocMessage_ConfirmDeleteVisaAlias";
-			if (!Confirm(String.Format(ResMgr.GetString(key), element.NodeText)))
+			if (!Confirm(String.Format(ResMgr.GetString(key), element.NodeText)) || (current = Resolve(current)) == null)
 			{
 				return;
 			}
+			element = current.IocElement;
 			IocSystem before = Snapshot();
 			if (element is IocDevice)
 			{

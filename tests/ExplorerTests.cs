@@ -18,7 +18,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 	public class ExplorerTests
 	{
 		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-		const int RefreshButton = 0, UndoButton = 1, PropertiesButton = 2, IioButton = 3, AddInstrumentButton = 4, AddInterfaceButton = 5, DeleteButton = 7;
+		const int RefreshButton = 0, UndoButton = 1, PropertiesButton = 2, IioButton = 3, AddInstrumentButton = 4, AddInterfaceButton = 5, AliasButton = 6, DeleteButton = 7;
 		ApplicationServices m_services;
 		ApplicationWindow m_window;
 		int m_reloads;
@@ -102,6 +102,40 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Assert.AreEqual("psu", Node("GPIB0::22").Nodes[0].Text);
 			Assert.AreEqual("GPIB0::22::INSTR", ((IocVisaAlias) Saved("psu")).Resource);
 			Assert.IsNotNull(Saved("GPIB1"));
+			// The toolbar's alias button, on an alias: another alias of the same instrument.
+			Select("psu");
+			Change(Harness.Fill("psu2"), delegate {Toolbar(AliasButton);});
+			Assert.AreEqual("GPIB0::22::INSTR", ((IocVisaAlias) Saved("psu2")).Resource);
+		}
+
+		[Test]
+		public void EditWhoseDialogWaitsThroughAnOutsideSaveAppliesToTheReloadedConfiguration()
+		{
+			Hardware("GPIB GPIB0 9 EXAMPLE CO,DMM-100,SN1009,1.0", null);
+			Select("GPIB0::22");
+			Harness.Answer(delegate(Form form)
+			{
+				Assert.AreEqual((int) ApplicationStatus.Success, Harness.RunProgram("auto write_configuration", null));
+				Harness.Pump(delegate {return Node("GPIB0::9::INSTR") != null;});
+				return Harness.Fill("7")(form);
+			});
+			Menu("m_interfaceAddInstrumentMenuItem");
+			Assert.IsNotNull(Node("GPIB0::7::INSTR"));
+			Assert.IsNotNull(Saved("GPIB0::7::INSTR"));
+			Assert.IsNotNull(Saved("GPIB0::9::INSTR"), "added to the configuration as it now is");
+
+			// Gone meanwhile: nothing changes and nothing can be undone.
+			int undo = m_services.UndoStack.Count;
+			Select("GPIB0::5");
+			Harness.Answer(delegate(Form form)
+			{
+				Assert.AreEqual((int) ApplicationStatus.Success, Harness.RunProgram("remove_all", null));
+				Harness.Pump(delegate {return Node("GPIB0") == null;});
+				return DialogResult.Yes;
+			});
+			Key(Keys.Delete);
+			Assert.AreEqual(undo, m_services.UndoStack.Count);
+			Assert.AreEqual(0, IocAgent.ConfigurationDataManager.Load().Interfaces.Count);
 		}
 
 		[Test]

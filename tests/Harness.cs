@@ -195,9 +195,9 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		}
 
 		/// <summary>Clicks at a point of the window with exactly this title, as a user would.</summary>
-		public static void Click(string title, int x, int y)
+		public static void Click(string title, int x, int y, int clicks = 1)
 		{
-			Xdotool(title, "mousemove --window {} " + x + " " + y + " click 1");
+			Xdotool(title, "mousemove --window {} " + x + " " + y + " click --repeat " + clicks + " --delay 80 1");
 		}
 
 		/// <summary>Presses a key in the window with exactly this title, as a user would.</summary>
@@ -210,7 +210,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		{
 			WaitForWindow(title);
 			System.Threading.Thread.Sleep(500);
-			TestEnvironment.Run("sh", "-c \"xdotool search --name '^" + title + "$' | head -1 | xargs -I{} xdotool " + command + "\"");
+			TestEnvironment.Run("sh", "-c \"xdotool search --name '^" + title + "$' | tail -1 | xargs -I{} xdotool " + command + "\"");
 		}
 
 		/// <summary>Waits for a top-level window with exactly this title and returns it.</summary>

@@ -62,9 +62,8 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		{
 			string auth = Path.Combine(TestEnvironment.Folder, "xauthority");
 			File.Copy(Environment.GetEnvironmentVariable("XAUTHORITY"), auth, true);
-			TestEnvironment.Run("chmod", "-R a+rwX " + TestEnvironment.Folder);
+			TestEnvironment.Run("chmod", "a+r " + auth);
 			string exe = Path.Combine(TestContext.CurrentContext.TestDirectory, "Connectivity.exe");
-			File.Copy(exe, Path.Combine(TestEnvironment.Folder, "Connectivity.exe"), true);
 			int code = TestEnvironment.RunWhile("setpriv", "--reuid=65534 --regid=65534 --clear-groups env XAUTHORITY=" + auth + " HOME=" + TestEnvironment.Folder
 				+ " mono " + exe, delegate {Harness.PressKey(AppName, "Return");});
 			Assert.AreEqual((int) ApplicationStatus.NotAdministrator, code);
@@ -93,18 +92,36 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		[Test]
 		public void SecondDoubleClickOnTheOptionsPictureIsReportedAsUnhandled()
 		{
-			ApplicationServices services = Harness.NewServices();
-			ApplicationOptionsDialog dialog = new ApplicationOptionsDialog(services, null);
-			MethodInfo doubleClick = typeof(ApplicationOptionsDialog).GetMethod("m_configOptionsPictureBox1_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance);
-			doubleClick.Invoke(dialog, new object[] {null, EventArgs.Empty});
-			TargetInvocationException thrown = Assert.Throws<TargetInvocationException>(delegate {doubleClick.Invoke(dialog, new object[] {null, EventArgs.Empty});});
+			int code = Harness.RunProgram("", delegate
+			{
+				Harness.PressKey("Welcome", "Return");
+				Harness.PressKey(AppName, "alt+t");
+				Harness.PressKey(AppName, "o");
+				// The Configuration tab, then its picture, double-clicked twice.
+				Harness.Click("Options", 95, 18);
+				Harness.Click("Options", 51, 82, 2);
+				Harness.Click("Options", 51, 82, 2);
+				System.Threading.Thread.Sleep(2000);
+				Harness.PressKey(AppName, "Return");
+			});
+			Assert.AreEqual((int) ApplicationStatus.UnhandledException, code);
+			Assert.IsFalse(File.Exists(Path.Combine(TestEnvironment.Root, "state/ace.lock")));
+		}
 
-			System.Collections.Generic.List<string> shown = Harness.Answer(Harness.Reply(DialogResult.OK));
-			ExceptionHandlers.ThreadException(null, new ThreadExceptionEventArgs(thrown.InnerException));
-			Assert.IsTrue(ExceptionHandlers.ExceptionCaught);
-			StringAssert.Contains("Intentionally generated error report", shown[0]);
-			ExceptionHandlers.ExceptionCaught = false;
-			dialog.Dispose();
+		[Test]
+		public void RebootAgreedToAtStartIsAskedOnceAndEndsTheProgram()
+		{
+			File.WriteAllText(Path.Combine(TestEnvironment.Root, "state/reboot.required"), String.Empty);
+			string log = Path.Combine(TestEnvironment.Folder, "config/Connectivity/RebootRequests.log");
+			File.Delete(log);
+			int code = Harness.RunProgram("", delegate
+			{
+				Harness.PressKey("Welcome", "Return");
+				Harness.PressKey(ResMgr.GetString("DialogTitle_ConnectionExpert"), "Return");
+			});
+			Assert.AreEqual((int) ApplicationStatus.RebootRequired, code);
+			Assert.AreEqual(1, File.ReadAllLines(log).Length);
+			Assert.IsFalse(File.Exists(Path.Combine(TestEnvironment.Root, "state/ace.lock")));
 		}
 	}
 }

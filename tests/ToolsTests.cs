@@ -98,6 +98,11 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Harness.Pump(delegate {return TestEnvironment.ToolsLog().Contains(line + "\n");});
 		}
 
+		static string HelpFile
+		{
+			get {return Path.Combine(TestContext.CurrentContext.TestDirectory, "Connectivity.chm");}
+		}
+
 		static string Root(string path)
 		{
 			return Path.Combine(TestEnvironment.Root, path);
@@ -107,14 +112,6 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		{
 			string file = Root("state/" + name);
 			return File.Exists(file) ? File.ReadAllText(file).Trim() : null;
-		}
-
-		static void SetRegistry(string name, string value)
-		{
-			using (RegistryKey key = Registry.LocalMachine.OpenSubKey(IoKey, true))
-			{
-				key.SetValue(name, value);
-			}
 		}
 
 		static string GetRegistry(string name)
@@ -150,16 +147,17 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Ran("VisaAssistant.exe");
 			Ran("ViFind32.exe -p");
 
-			// The start ran IO Control silently: shown (-s0) while it runs and is not hidden.
+			// The start ran IO Control silently; while it runs and is shown, a click hides it (-s0)
+			// and the next shows it (-s1); the check mark follows what IO Control records.
 			Ran("IoControl.exe -s1");
 			Assert.IsTrue(Popup("m_viewMenuItem", "m_viewIOControlMenuItem").Checked);
 			Click("m_viewIOControlMenuItem");
 			Ran("IoControl.exe -s0");
-			SetRegistry("IoControlHidden", "1");
-			Assert.IsFalse(Popup("m_viewMenuItem", "m_viewIOControlMenuItem").Checked);
+			Harness.Pump(delegate {return !Popup("m_viewMenuItem", "m_viewIOControlMenuItem").Checked;});
 			File.Delete(Root("tools.log"));
 			Click("m_viewIOControlMenuItem");
 			Ran("IoControl.exe -s1");
+			Harness.Pump(delegate {return Popup("m_viewMenuItem", "m_viewIOControlMenuItem").Checked;});
 
 			foreach (string tool in new string[] {"EventViewer", "VisaAssistant", "ViFind32"})
 			{
@@ -250,7 +248,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Assert.AreEqual(LoggingValue.EventViewer, VisaOption.Logging);
 			Assert.IsTrue(VisaOption.DefaultLockWait);
 			Assert.IsTrue(router.Enabled, "PreferencesChanged restarts the 488 router monitor");
-			Ran("hh.exe Connectivity.chm KeywordIndex options dialog\nhh.exe Connectivity.chm KeywordIndex options dialog");
+			Ran("hh.exe " + HelpFile + " KeywordIndex options dialog\nhh.exe " + HelpFile + " KeywordIndex options dialog");
 
 			// Cancel after changing everything: nothing is written.
 			Harness.Answer(delegate(Form form)
@@ -367,9 +365,10 @@ namespace Agilent.TMFramework.Connectivity.Tests
 		{
 			Start(false);
 			Click("m_helpHelpTopicsMenuItem");
-			Ran("hh.exe Connectivity.chm TableOfContents");
+			Ran("hh.exe " + HelpFile + " TableOfContents");
+			Assert.IsTrue(File.Exists(HelpFile), "the program's help file ships with it");
 			Call(m_window, typeof(Control), "OnHelpRequested", new HelpEventArgs(Point.Empty));
-			Ran("hh.exe Connectivity.chm KeywordIndex Explorer");
+			Ran("hh.exe " + HelpFile + " KeywordIndex Explorer");
 
 			Assert.IsTrue(Popup("m_helpManualsMenuItem", "m_helpManualsVISAHelpMenuItem").Visible);
 			File.Delete(Root("manuals/VisaHelp.chm"));

@@ -31,9 +31,12 @@ namespace Agilent.TMFramework.InternalUtils.WinForms
 			ShowHelp(parent, m_helpFilePath, navigator, param);
 		}
 
+		/// <summary>
+		/// A relative helpFile is taken as relative to the program's folder (this library's).
+		/// </summary>
 		public void ShowHelp(Control parent, string helpFile, HelpNavigator navigator, object param)
 		{
-			string arguments = "\"" + helpFile + "\" " + navigator.ToString();
+			string arguments = "\"" + System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(HelpWrapper).Assembly.Location), helpFile) + "\" " + navigator.ToString();
 			if (param != null && param.ToString().Length > 0)
 			{
 				arguments += " " + param.ToString();

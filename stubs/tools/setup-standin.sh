@@ -14,6 +14,8 @@ mkdir -p "$1"
 root=$(cd "$1" && pwd)
 cd "$root"
 mkdir -p bin path manuals samples state vxipnp ivi
+# The host's program lock (state/ace.lock) is open to every user, as the host's is.
+chmod 1777 state
 
 # Tools: the I/O libraries' programs in bin, the system programs on PATH (add <root>/path to PATH).
 for tool in IoControl InteractiveIO VisaAssistant ViFind32 LanServer EventViewer; do
