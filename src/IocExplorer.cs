@@ -98,7 +98,7 @@ namespace Agilent.TMFramework.Connectivity
 		}
 
 		/// <summary>
-		/// Reloads what another program (or this one) saved, then finds the state of everything
+		/// Reloads what another program saved, then finds the state of everything
 		/// again, keeping the selection; it adds nothing found (or a deleted instrument would
 		/// come back at once): the user's refresh does.
 		/// </summary>
