@@ -53,7 +53,7 @@ namespace Agilent.TMFramework.Connectivity
 		
 		private void ThreadProc()
 		{
-			lock (this)
+			lock (m_lock)
 			{
 				// Any result other than signaled or timed out sets m_fail and ends the loop for
 				// good. Nothing reports the failure, so events simply stop arriving.
@@ -83,6 +83,9 @@ namespace Agilent.TMFramework.Connectivity
 		private bool m_stop = false;
 		private bool m_fail = false;
 		private Thread m_thread = null;
+		// Held by the worker for its whole loop; a lock of its own, so the event accessors,
+		// which lock this, do not wait for the worker to end.
+		private object m_lock = new object();
 
 		public event ApplicationEventHandler SendApplicationEvent
 		{
@@ -147,7 +150,7 @@ namespace Agilent.TMFramework.Connectivity
 		
 		private void ThreadProc()
 		{
-			lock (this)
+			lock (m_lock)
 			{
 				// Sends the current state once at startup when the server is already running,
 				// because only later transitions are signaled by the wait.
@@ -184,6 +187,9 @@ namespace Agilent.TMFramework.Connectivity
 		private bool m_stop = false;
 		private bool m_fail = false;
 		private Thread m_thread = null;
+		// Held by the worker for its whole loop; a lock of its own, so the event accessors,
+		// which lock this, do not wait for the worker to end.
+		private object m_lock = new object();
 
 		public event ApplicationEventHandler SendApplicationEvent
 		{

@@ -815,18 +815,18 @@ namespace Agilent.TMFramework.Connectivity
     /// Shows and launches the VXI Resource Manager Window.
     /// </summary>
     /// <param name="param">
-    /// Hide: h
-    /// Resync: r
-    /// Enable VXI Controller: e
+    /// Hide: -h
+    /// Resync: -r
+    /// Enable VXI Controller: -e
     /// </param>
     private void ShowVxiResourceManager(string param)
     {
       // Nothing happens and nothing is logged when the IO Control executable is missing.
       if (File.Exists(IoPaths.IoControl))
       {
-        // Only the exact string "h" flips the window's visibility flag; the process is started
+        // Only the hide switch "-h" flips the window's visibility flag; the process is started
         // with the given argument either way.
-        if(param.Equals("h"))
+        if(param.Equals("-h"))
         {
           if (m_applicationWindow.VxiResourceManagerVisible)
             m_applicationWindow.VxiResourceManagerVisible = false;
@@ -1283,8 +1283,6 @@ namespace Agilent.TMFramework.Connectivity
           ShowVxiResourceManager("-r");
           break;
         case ApplicationEventType.ShowHideVxiResourceManager:
-          // The argument is "-h" with a dash, while ShowVxiResourceManager compares against "h",
-          // so the visibility flag there is not toggled by this call.
           ShowVxiResourceManager("-h");
           break;
         case ApplicationEventType.ShowPdfGettingStartedGuide:

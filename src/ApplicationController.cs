@@ -175,9 +175,9 @@ namespace Agilent.TMFramework.Connectivity {
       // Return the IocElement selected in the instrument explorer view.
       public IocElement SelectedIocElement {
          get {
-            // This reads the selected node directly, so it needs a selection to exist. Before any
-            // ExplorerContextChanged event the selected node is null and this getter throws.
-            return m_selectedIxTreeNode.IocElement;
+            // Null while no node is selected (before the first ExplorerContextChanged event, or
+            // after one with a non-node payload).
+            return (m_selectedIxTreeNode != null) ? m_selectedIxTreeNode.IocElement : null;
          }
       }
 
@@ -476,6 +476,7 @@ namespace Agilent.TMFramework.Connectivity {
                m_settings.UserSettings.SetValue("Application.ShowWelcomeWindow", showTheWindow.ToString());
 
             }
+            welcomeWindow.Dispose();
          }
       }
 
@@ -637,6 +638,7 @@ namespace Agilent.TMFramework.Connectivity {
             // events raised from the options come back through ReceiveApplicationEvent.
             ApplicationOptionsDialog optionsDialog = this.CreateApplicationOptionsDialog();
             optionsDialog.ShowDialog(m_applicationWindow);
+            optionsDialog.Dispose();
          } catch (Exception e) {
             IoLog.Error(e.ToString(), "ApplicationController.ShowApplicationOptionsDialog");
          }
@@ -660,6 +662,7 @@ namespace Agilent.TMFramework.Connectivity {
             // matches ShowApplicationOptionsDialog, including the log source name.
             optionsDialog.Show488Tab();
             optionsDialog.ShowDialog(m_applicationWindow);
+            optionsDialog.Dispose();
          } catch (Exception e) {
             IoLog.Error(e.ToString(), "ApplicationController.ShowApplicationOptionsDialog");
          }
@@ -1033,7 +1036,7 @@ namespace Agilent.TMFramework.Connectivity {
                break;
 
             case AgilentVisaStatus.InstalledAsSecondaryVisaWithMissingDLL:
-               installInfo = ResMgr.GetString("Status_InstalledAsSecondaryVisa");
+               installInfo = ResMgr.GetString("Status_InstalledAsSecondaryVisaButVisa32Missing");
                otherVisa = ResMgr.GetString("Status_OtherVisaNotInstalled");
                break;
          }

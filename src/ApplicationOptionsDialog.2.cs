@@ -154,11 +154,10 @@ namespace Agilent.TMFramework.Connectivity
 
         protected override void Dispose(bool disposing)
         {
-            // Only m_components is disposed here, and it is never assigned in this class. The
-            // designer's components container, which owns the tooltip, is a separate field.
-            if (disposing && m_components != null)
+            // The designer's components container owns the tooltip.
+            if (disposing && components != null)
             {
-                m_components.Dispose();
+                components.Dispose();
             }
 
             base.Dispose(disposing);

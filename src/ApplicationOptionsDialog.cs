@@ -163,7 +163,8 @@ namespace Agilent.TMFramework.Connectivity
 			m_applicationWindow = mainWindow;
 
             // Also runs from the Load handler, so the controls are filled twice. Each run creates
-            // a new failure dialog and adds another subscription.
+            // a new failure dialog and adds another subscription; both are disposed with this
+            // dialog.
             InitializeOptionDialogState();
 		}
 
@@ -180,9 +181,9 @@ namespace Agilent.TMFramework.Connectivity
 		{
 			if( disposing )
 			{
-				if (m_components != null) 
+				if (components != null) 
 				{
-					m_components.Dispose();
+					components.Dispose();
 				}
 				
 			}
@@ -672,6 +673,8 @@ namespace Agilent.TMFramework.Connectivity
             // this dialog's subscribers.
             m_failedEnable488Dialog = new FailedToEnableDisable488Dialog(m_help);
             m_failedEnable488Dialog.SendApplicationEvent += new ApplicationEventHandler(this.ReceiveApplicationEvent);
+            // Disposed with the designer's components when this dialog is disposed.
+            components.Add(m_failedEnable488Dialog);
 		}
 
         

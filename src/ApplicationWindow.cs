@@ -273,9 +273,8 @@ namespace Agilent.TMFramework.Connectivity
 
 		public void UpdateToolbarContext()
 		{
-			// Failed is read before the type checks, so a null selection throws here. A selection
-			// of any other type leaves every button as it was.
-			bool interfaceFailed = m_controller.SelectedIocElement.Failed;
+			// No selection, or a selection of any other type, leaves every button as it was.
+			bool interfaceFailed = (m_controller.SelectedIocElement != null) && m_controller.SelectedIocElement.Failed;
 			bool iIoPresent = m_controller.IsInteractiveIoPresent();
 
 			if (m_controller.SelectedIocElement is IocSystem)

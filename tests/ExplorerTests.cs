@@ -51,6 +51,11 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			CollectionAssert.AreEqual(new string[] {ResMgr.GetString("TaskGuide_RefreshAll"), ResMgr.GetString("TaskGuide_AddInterface")}, Links());
 			Assert.IsFalse(Button(DeleteButton).Enabled || Button(PropertiesButton).Enabled);
 			StringAssert.DoesNotContain("PSU-20", PropertiesPane());
+
+			// A non-node payload clears the selection; the toolbar stays as it was.
+			Harness.Send(m_window, ApplicationEventType.ExplorerContextChanged, null);
+			Assert.IsNull(m_window.Controller.SelectedIocElement);
+			Assert.IsTrue(Button(RefreshButton).Enabled && !Button(DeleteButton).Enabled);
 		}
 
 		[Test]
@@ -318,6 +323,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Assert.AreEqual((int) ApplicationStatus.Success, Harness.RunProgram("auto write_configuration", null));
 			Harness.Pump(delegate {return Node("GPIB0::9::INSTR") != null;});
 			Assert.AreEqual(4, Node(Environment.MachineName).Nodes.Count, "all of it, not what was written so far");
+			Harness.SubscribeFromAnotherThread(m_window, "m_configurationWatcher");
 		}
 
 		[Test]

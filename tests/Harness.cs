@@ -97,6 +97,24 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			return seen;
 		}
 
+		/// <summary>
+		/// Subscribes the window to the running watcher's event and takes it off again, from
+		/// another thread; fails when that waits for the watcher's thread to end.
+		/// </summary>
+		public static void SubscribeFromAnotherThread(ApplicationWindow window, string watcherField)
+		{
+			object watcher = typeof(ApplicationController).GetField(watcherField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window.Controller);
+			EventInfo sent = watcher.GetType().GetEvent("SendApplicationEvent");
+			ApplicationEventHandler handler = window.ReceiveApplicationEvent;
+			System.Threading.Thread other = new System.Threading.Thread(delegate()
+			{
+				sent.AddEventHandler(watcher, handler);
+				sent.RemoveEventHandler(watcher, handler);
+			});
+			other.Start();
+			Assert.IsTrue(other.Join(2000), watcherField + " held its event while running");
+		}
+
 		public static Func<Form, DialogResult> Reply(DialogResult result)
 		{
 			return delegate {return result;};

@@ -220,6 +220,7 @@ namespace Agilent.TMFramework.Connectivity.Tests
 			Assert.IsTrue(Popup("m_toolsRemoteIoServerMenuItem", "m_toolsRemoteIoServerStartMenuItem").Enabled);
 			TestEnvironment.Run(Root("bin/LanServer.exe"), "start");
 			Harness.Pump(delegate {return Node("GPIB0").Text == shared;});
+			Harness.SubscribeFromAnotherThread(m_window, "m_remoteIoWatcher");
 
 			Click("m_toolsRemoteIoServerStopMenuItem");
 			Ran("LanServer.exe stop");
