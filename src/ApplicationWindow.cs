@@ -161,7 +161,6 @@ namespace Agilent.TMFramework.Connectivity
 
 		private bool m_exitSent = false;
 
-		private System.Collections.Generic.List<Form> m_closedDialogs = new System.Collections.Generic.List<Form>();
 		private System.Windows.Forms.Timer m_closeAfterDialogsTimer = null;
 
 		private string m_visaStatusMessage = String.Empty;
@@ -2522,15 +2521,16 @@ namespace Agilent.TMFramework.Connectivity
 			// an exception in a dialog) ends only that loop, and the main loop would wait for this
 			// disposed window for ever: the dialogs are closed first, and this window closes from
 			// the main loop once their loops have ended.
+			bool dialogOpen = false;
 			foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
 			{
 				if (form.Modal)
 				{
-					m_closedDialogs.Add(form);
+					dialogOpen = true;
 					form.Close();
 				}
 			}
-			if (m_closedDialogs.Exists(delegate(Form dialog) {return dialog.Modal;}))
+			if (dialogOpen)
 			{
 				e.Cancel = true;
 				if (m_closeAfterDialogsTimer == null)
