@@ -20,7 +20,7 @@ namespace Agilent.TMFramework.Connectivity
 		internal static extern int FindWindow(string lpClassName, string lpWindowName);
 
 		[DllImport("user32.dll", CharSet=CharSet.Auto)]
-		internal static extern int GetLastActivePopup(int hwndOwnder);
+		internal static extern int GetLastActivePopup(int hwndOwner);
 		
 		[DllImport("user32.dll", CharSet=CharSet.Auto)]
 		internal static extern int BringWindowToTop(int hwnd);

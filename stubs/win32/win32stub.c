@@ -13,7 +13,6 @@
 #include <X11/Xatom.h>
 #include <X11/Xutil.h>
 
-#define ICONIC_STATE 3
 #define CW_DEFAULT 0x0009001fu
 
 static Display *s_display;
@@ -131,7 +130,7 @@ int IsIconic(int hwnd)
 	if (XGetWindowProperty(display, (Window) hwnd, wmState, 0, 2, False, wmState, &type, &format,
 			&count, &after, &data) == Success && data != NULL)
 	{
-		iconic = (format == 32 && count >= 1 && ((long *) data)[0] == ICONIC_STATE);
+		iconic = (format == 32 && count >= 1 && ((long *) data)[0] == IconicState);
 		XFree(data);
 	}
 	if (!iconic && XGetWindowAttributes(display, (Window) hwnd, &attributes) &&
