@@ -44,9 +44,7 @@ namespace Agilent.TMFramework.Connectivity
 
 				while (!m_stop && !m_fail)
 				{
-					int retval = IocUtility.LanServerStartupShutdownWait(waitIntervalInMs);
-
-					switch(retval)
+					switch(IocUtility.LanServerStartupShutdownWait(waitIntervalInMs))
 					{
 						case waitServerStarted:
 						{

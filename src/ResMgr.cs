@@ -188,18 +188,17 @@ internal sealed class ResMgr
 	{
 		if (s_rm == null)
 		{
-			Type rid = typeof(ResMgr);
+			Type resMgrType = typeof(ResMgr);
 			// The ResMgr type object serves as the lock, so every thread contends on the same
 			// monitor.
-			lock (rid)
+			lock (resMgrType)
 			{
 				if (s_rm == null) // repeat for thread-safety
 				{
 					// For the namespace Agilent.TMFramework.Connectivity this gives the base name
 					// "Agilent.TMFramework.Connectivity.Res". Embedded resources of that name must
 					// exist in the assembly that defines ResMgr.
-					string rn = rid.Namespace + ".Res";
-					s_rm = new ResourceManager(rn, rid.Module.Assembly);
+					s_rm = new ResourceManager(resMgrType.Namespace + ".Res", resMgrType.Module.Assembly);
 				}
 			}
 		}
