@@ -363,8 +363,8 @@ namespace Agilent.TMFramework.Connectivity
 				}
 				else
 				{
-                    CommandLineHelpDialog sysCfiHelpDlg = new CommandLineHelpDialog();
-					sysCfiHelpDlg.ShowDialog();
+                    CommandLineHelpDialog commandLineHelpDialog = new CommandLineHelpDialog();
+					commandLineHelpDialog.ShowDialog();
 					status = ApplicationStatus.HelpDisplayed;
 				}
 
@@ -384,8 +384,7 @@ namespace Agilent.TMFramework.Connectivity
 		private static void InitializeExceptionHandlers()
 		{
 			ExceptionHandlers.ApplicationName = ResMgr.GetString("Application_ApplicationName");
-			AppDomain current = AppDomain.CurrentDomain;
-			current.UnhandledException += new UnhandledExceptionEventHandler(ExceptionHandlers.UnhandledException);
+			AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(ExceptionHandlers.UnhandledException);
 			Application.ThreadException += new ThreadExceptionEventHandler(ExceptionHandlers.ThreadException);
 		}
 
@@ -416,13 +415,11 @@ namespace Agilent.TMFramework.Connectivity
 			// Configure logging initialization settings for debugging.
 			string maxFileSizeText = services.SettingsManager.
 				ConfigSettings.GetValue("ApplicationUtilities.ApplicationLogFileSize");
-			int maxFileSize = Convert.ToInt32(maxFileSizeText);
-			IoLog.MaxLogFileSize = maxFileSize;
+			IoLog.MaxLogFileSize = Convert.ToInt32(maxFileSizeText);
 
-			string flushFileSizeText = services.SettingsManager.
+			string flushAfterWriteText = services.SettingsManager.
 				ConfigSettings.GetValue("ApplicationUtilities.FlushAfterWriteToLogFile");
-			bool flushFileSize = Convert.ToBoolean(flushFileSizeText);
-			IoLog.FlushAfterWriteToFile = flushFileSize;
+			IoLog.FlushAfterWriteToFile = Convert.ToBoolean(flushAfterWriteText);
 
 			string logFileName = services.SettingsManager.
 				ConfigSettings.GetValue("ApplicationUtilities.ApplicationLogFileName");
@@ -554,12 +551,10 @@ namespace Agilent.TMFramework.Connectivity
 		private static void SetFocusToApplicationAlreadyRunning(int windowHandle)
 		{
 			const int SW_SHOW = 5;
-			int rt;
-
-			rt = Win32ApiWrapper.IsIconic(windowHandle);
+			int iconic = Win32ApiWrapper.IsIconic(windowHandle);
 			// A minimized window is restored first, because bringing it to the top alone would
 			// leave it as an icon.
-			if (rt != 0)
+			if (iconic != 0)
 			  {
 				  Win32ApiWrapper.ShowWindow(windowHandle, SW_SHOW);
 				  Win32ApiWrapper.OpenIcon(windowHandle);
