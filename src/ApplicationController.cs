@@ -313,8 +313,7 @@ namespace Agilent.TMFramework.Connectivity {
             using (IoRegistry ioreg = new IoRegistry()) {
                // The value is read as a string with an empty default and compared to the literal
                // "1". A missing value, or any other text such as "true", leaves the result false.
-               string tempStr = ioreg.GetValue("RmDialogHidden", String.Empty);
-               if (tempStr == "1") {
+               if (ioreg.GetValue("RmDialogHidden", String.Empty) == "1") {
                   result = true;
                }
             }
@@ -456,8 +455,7 @@ namespace Agilent.TMFramework.Connectivity {
       private void ShowWelcomeWindow(bool showAlways) {
          // Convert.ToBoolean returns false for a null string and accepts "True" or "False" in any
          // case. Other text throws FormatException, which this method does not catch.
-         string tempStr = m_settings.UserSettings.GetValue("Application.ShowWelcomeWindow");
-         bool showTheWindow = Convert.ToBoolean(tempStr);
+         bool showTheWindow = Convert.ToBoolean(m_settings.UserSettings.GetValue("Application.ShowWelcomeWindow"));
          // At startup showAlways is false, so the stored setting decides. The ShowWelcomeWindow
          // menu event passes true and forces the window to open.
          if (showAlways || showTheWindow) {
@@ -558,7 +556,7 @@ namespace Agilent.TMFramework.Connectivity {
          string otherVisa = String.Empty;
          this.UpdateInstallInformation(ref installStatus, ref otherVisa);
          string visaStatus ;
-         string visaStatusAlt = String.Empty; ;
+         string visaStatusAlt = String.Empty;
 
          // The status text is classified by substring search for localized strings, and the first
          // match wins. For example, text containing the operating-secondary string shows that
@@ -614,12 +612,9 @@ namespace Agilent.TMFramework.Connectivity {
             aboutBox.PictureBox.Image = image;
 
             // Use the simple two number versioning scheme.
-            Assembly assembly = Assembly.GetExecutingAssembly();
-            AssemblyName assemblyName = assembly.GetName();
-            Version version = assemblyName.Version;
             // Version.ToString with no argument gives all four parts, major.minor.build.revision,
             // of the assembly that contains this controller.
-            aboutBox.VersionInfo = version.ToString();
+            aboutBox.VersionInfo = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
             aboutBox.ShowDialog(m_applicationWindow);
            } 
@@ -686,10 +681,9 @@ namespace Agilent.TMFramework.Connectivity {
             // Both the file and the registry flag checked by IoRegistry must be present. If either
             // is missing, no process is started and the warning below is shown.
             if (File.Exists (helpFilePath) && IoRegistry.AdobeReaderRegistryKeyExists) {
-               Process process = null;
                // Starting a document path uses its shell file association. Only a non-null Process
                // counts as success, and only that process is tracked so that shutdown can kill it.
-               process = Process.Start(helpFilePath);
+               Process process = Process.Start(helpFilePath);
                if (process != null) {
                   m_processList.Add(process);
                   result = true;
@@ -716,10 +710,9 @@ namespace Agilent.TMFramework.Connectivity {
          bool result = false;
          try {
             if (File.Exists (helpFilePath)) {
-               Process process = null;
                // The browser executable is started with the path as its argument. Unlike the PDF
                // case, no registry check is made, so only the file's existence decides.
-               process = Process.Start("IExplore.exe", helpFilePath);
+               Process process = Process.Start("IExplore.exe", helpFilePath);
                if (process != null) {
                   m_processList.Add(process);
                   result = true;
@@ -813,10 +806,9 @@ namespace Agilent.TMFramework.Connectivity {
 
          try {
             if (this.IsProgrammingSamplesPathPresent()) {
-               Process process = null;
                // The shell is started with the samples folder as its argument. The process is
                // tracked like the manuals and is killed at shutdown if still running.
-               process = Process.Start(IoPaths.WindowsExplorer, IoPaths.ProgrammingSamplesBasePath);
+               Process process = Process.Start(IoPaths.WindowsExplorer, IoPaths.ProgrammingSamplesBasePath);
                if (process != null) {
                   m_processList.Add(process);
                   result = true;
@@ -929,9 +921,7 @@ namespace Agilent.TMFramework.Connectivity {
           try {
              using (IoRegistry thisKey = new IoRegistry()) {
 
-                   string fullName = null;
-
-                   fullName = IoPaths.InteractiveLxi;
+                   string fullName = IoPaths.InteractiveLxi;
 
                   // A missing executable returns silently with no log entry and no message, unlike
                   // the manuals, which warn the user.
@@ -952,9 +942,7 @@ namespace Agilent.TMFramework.Connectivity {
           try {
              using (IoRegistry thisKey = new IoRegistry()) {
 
-                string fullName = null;
-
-                fullName = IoPaths.IOMonitor;
+                string fullName = IoPaths.IOMonitor;
 
                   // The same silent return applies here. Exceptions from the path lookup or the
                   // launch are logged with an empty source.
@@ -976,8 +964,7 @@ namespace Agilent.TMFramework.Connectivity {
             // The viewer starts only if the same test used by IsEventViewerPresent passes. Its
             // process is not added to the list, so shutdown does not kill it.
             if (IoLog.TestEventViewer()) {
-               Process process = null;
-               process = IoLog.StartEventViewer();
+               Process process = IoLog.StartEventViewer();
                if (process != null) {
                   result = true;
                }
@@ -1371,7 +1358,7 @@ namespace Agilent.TMFramework.Connectivity {
                   m_applicationWindow.Cursor = Cursors.WaitCursor;
                   // Starting and stopping the server use the wait cursor, which the finally block
                   // restores.
-                  m_instrumentExplorerController.StartRemoteIoServer(); ;
+                  m_instrumentExplorerController.StartRemoteIoServer();
                   break;
 
                case ApplicationEventType.LaunchRemoteIoServerStop:
@@ -1634,8 +1621,8 @@ namespace Agilent.TMFramework.Connectivity {
             return;
          }
       
-         ContextMenu qMenu = e.ContextMenu;
-         if (qMenu == null) {
+         ContextMenu menu = e.ContextMenu;
+         if (menu == null) {
             return;
          }
 
@@ -1648,7 +1635,7 @@ namespace Agilent.TMFramework.Connectivity {
             m_contextMenuIxTreeNode = ixTreeNode;
 
             String menuText = String.Empty;
-            MenuItem qMenuItem = null;
+            MenuItem menuItem = null;
 
             if (ixTreeNode != null) {
 
@@ -1663,15 +1650,15 @@ namespace Agilent.TMFramework.Connectivity {
                   }
 
                   menuText = ResMgr.GetString ("MenuText_Separator");
-                  qMenuItem = new MenuItem (menuText);
-                  qMenu.MenuItems.Add (qMenuItem);
+                  menuItem = new MenuItem (menuText);
+                  menu.MenuItems.Add (menuItem);
 
                   menuText = ResMgr.GetString("MenuText_SendCommands");
-                  qMenuItem = new System.Windows.Forms.MenuItem(menuText, new System.EventHandler(this.StartInteractiveIoContextMenu_Click));
+                  menuItem = new System.Windows.Forms.MenuItem(menuText, new System.EventHandler(this.StartInteractiveIoContextMenu_Click));
                   // The item is always added but is enabled only when the tool's executable exists
                   // at the moment the menu opens.
-                  qMenuItem.Enabled = this.IsInteractiveIoPresent();
-                  qMenu.MenuItems.Add(qMenuItem);
+                  menuItem.Enabled = this.IsInteractiveIoPresent();
+                  menu.MenuItems.Add(menuItem);
 
                }
             }
