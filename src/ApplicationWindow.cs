@@ -273,7 +273,7 @@ namespace Agilent.TMFramework.Connectivity
 		public void UpdateToolbarContext()
 		{
 			// No selection, or a selection of any other type, leaves every button as it was.
-			bool interfaceFailed = (m_controller.SelectedIocElement != null) && m_controller.SelectedIocElement.Failed;
+			bool selectionFailed = (m_controller.SelectedIocElement != null) && m_controller.SelectedIocElement.Failed;
 			bool iIoPresent = m_controller.IsInteractiveIoPresent();
 
 			if (m_controller.SelectedIocElement is IocSystem)
@@ -317,7 +317,7 @@ namespace Agilent.TMFramework.Connectivity
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.ChangeProperties].Enabled = true;
 				bool startIio = iIoPresent;
 				// Interactive IO is not offered for a failed interface or device.
-				if (interfaceFailed) {startIio = false;}
+				if (selectionFailed) {startIio = false;}
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.StartIio].Enabled = startIio;
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInstrument].Enabled = true;
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInterface].Enabled = true;
@@ -342,7 +342,7 @@ namespace Agilent.TMFramework.Connectivity
 
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.ChangeProperties].Enabled = true;
 				bool startIio = iIoPresent;
-				if (interfaceFailed) {startIio = false;}
+				if (selectionFailed) {startIio = false;}
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.StartIio].Enabled = startIio;
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInstrument].Enabled = true;
 				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInterface].Enabled = true;
@@ -385,8 +385,8 @@ namespace Agilent.TMFramework.Connectivity
 			// Uninitialized leaves it empty, so the next call asks again.
 			if (m_visaStatusMessage == String.Empty)
 			{
-				string host;
-				AgilentVisaStatus visaStatus = IocUtility.GetAgilentVisaStatus(out host);
+				string visaPath;
+				AgilentVisaStatus visaStatus = IocUtility.GetAgilentVisaStatus(out visaPath);
 				switch (visaStatus)
 				{
 					case AgilentVisaStatus.Uninitialized: break;
@@ -2320,9 +2320,7 @@ namespace Agilent.TMFramework.Connectivity
 
 		private void m_instrumentWebInterfaceMenuItem_Click(object sender, System.EventArgs e)
 		{
-			ApplicationEventArgs args = null;
-			args = new ApplicationEventArgs(ApplicationEventType.InstrumentWebInterface, null);
-			OnApplicationEvent(args);
+			OnApplicationEvent(new ApplicationEventArgs(ApplicationEventType.InstrumentWebInterface, null));
 		}
 		#endregion
 
@@ -2384,35 +2382,35 @@ namespace Agilent.TMFramework.Connectivity
 
 				Icon icon = (Icon) ResMgr.GetObject("Toolbar.Refresh");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[0].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.Refresh].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.Undo");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[1].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.Undo].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.ChangeProperties");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[2].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.ChangeProperties].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.IIO");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[3].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.StartIio].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.AddInstrument");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[4].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInstrument].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.AddInterface");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[5].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.AddInterface].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.EditAlias");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[6].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.EditAlias].ImageIndex = index++;
 
 				icon = (Icon) ResMgr.GetObject("Toolbar.Delete");
 				imageList.Images.Add(icon);
-				m_toolbar.Buttons[7].ImageIndex = index++;
+				m_toolbar.Buttons[(int) ToolbarButtonIndex.Delete].ImageIndex = index++;
 			}
 			catch (Exception ex)
 			{
@@ -2442,8 +2440,8 @@ namespace Agilent.TMFramework.Connectivity
 
 			if (width <= 0 || height <= 0)
 			{
-				width = Convert.ToInt32("800");
-				height = Convert.ToInt32("600");
+				width = Convert.ToInt32(SettingsConstants.UserSetting_ApplicationWidth_DefaultValue);
+				height = Convert.ToInt32(SettingsConstants.UserSetting_ApplicationHeight_DefaultValue);
 			}
 
 			// The size is set while the layout is suspended, so the panels are laid out once with
@@ -2461,11 +2459,11 @@ namespace Agilent.TMFramework.Connectivity
 			// used when saving.
 			if (x <= 0)
 			{
-				x = Convert.ToInt32("0");
+				x = Convert.ToInt32(SettingsConstants.UserSetting_ApplicationX_DefaultValue);
 			}
 			if (y <= 0)
 			{
-				y = Convert.ToInt32("0");
+				y = Convert.ToInt32(SettingsConstants.UserSetting_ApplicationY_DefaultValue);
 			}
 
 			Location = new Point(x, y);
@@ -2561,28 +2559,28 @@ namespace Agilent.TMFramework.Connectivity
 			{
 				// A minimized window's geometry lies off the screen,
 				// so save the default geometry instead.
-				width = "800";
-				height = "600";
-				x = "0";
-				y = "0";
+				width = SettingsConstants.UserSetting_ApplicationWidth_DefaultValue;
+				height = SettingsConstants.UserSetting_ApplicationHeight_DefaultValue;
+				x = SettingsConstants.UserSetting_ApplicationX_DefaultValue;
+				y = SettingsConstants.UserSetting_ApplicationY_DefaultValue;
 			}
 			else
 			{
 				if (Size.Width <= 0 || Size.Height <= 0)
 				{
-					width = "800";
-					height = "600";
+					width = SettingsConstants.UserSetting_ApplicationWidth_DefaultValue;
+					height = SettingsConstants.UserSetting_ApplicationHeight_DefaultValue;
 				}
 
 				// Negative coordinates, such as those of a window placed on a monitor left of or
 				// above the primary one, are clamped to 0 when saved.
 				if (Location.X <= 0)
 				{
-					x= "0";
+					x= SettingsConstants.UserSetting_ApplicationX_DefaultValue;
 				}
 				if (Location.Y <= 0)
 				{
-					y = "0";
+					y = SettingsConstants.UserSetting_ApplicationY_DefaultValue;
 				}
 			}
 
@@ -2593,8 +2591,7 @@ namespace Agilent.TMFramework.Connectivity
 
 			// The window state is always saved as "Normal", so a maximized window reopens
 			// unmaximized at the saved size.
-			String state = "Normal";
-			m_settings.UserSettings.SetValue("Application.ApplicationWindowState", state);
+			m_settings.UserSettings.SetValue("Application.ApplicationWindowState", "Normal");
 
 			m_settings.UserSettings.SetValue("Application.TaskGuideVisible", GuideVisible.ToString());
 			m_settings.UserSettings.SetValue("Application.ToolbarVisible", ToolbarVisible.ToString());
@@ -2616,7 +2613,7 @@ namespace Agilent.TMFramework.Connectivity
 			helpEvent.Handled = true;
 		}
 
-		private void ApplicationWindow_KeyDown(object ender, System.Windows.Forms.KeyEventArgs e)
+		private void ApplicationWindow_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			switch (e.KeyValue)
 			{
