@@ -27,7 +27,7 @@ namespace Agilent.TMFramework.Connectivity
 			}
 			Button okButton = IocExplorer.AddButtons(this);
 			okButton.DialogResult = DialogResult.None;
-			okButton.Click += new EventHandler(this.m_okButton_Click);
+			okButton.Click += new EventHandler(this.okButton_Click);
 		}
 		#endregion
 
@@ -82,7 +82,7 @@ namespace Agilent.TMFramework.Connectivity
 			return textBox;
 		}
 
-		private void m_okButton_Click(object sender, EventArgs e)
+		private void okButton_Click(object sender, EventArgs e)
 		{
 			string message = null;
 			if (!(m_element is IocSystem))
