@@ -2346,7 +2346,7 @@ namespace Agilent.TMFramework.Connectivity
 
 		private void m_updateRemoteIoTimer_Tick(object sender, System.EventArgs e)
 		{
-			// One-shot, like the refresh timer. It is re-armed by each ReflectRemoteIo event.
+			// One-shot, like the refresh timer. It is re-armed by each RemoteIoServerStatusChanged event.
 			m_updateRemoteIoTimer.Enabled = false;
 			OnApplicationEvent(new ApplicationEventArgs(ApplicationEventType.UpdateLocalRemoteIoControl, null));
 		}
@@ -2632,7 +2632,7 @@ namespace Agilent.TMFramework.Connectivity
 		}
 		#endregion
 
-		#region Rotuer Timer Event Handler
+		#region Router Timer Event Handler
 		private void m_488RouterTimer_Tick(object sender, System.EventArgs e)
 		{
 			// Object lock for the router timer
